@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
@@ -11,9 +12,9 @@ using System.Data;
 
 
 
-namespace FenroTra
+namespace MelvinixDataLib
 {
-    public static class Tasks
+    public static class TasksDL
     {
 
 
@@ -1623,5 +1624,431 @@ namespace FenroTra
         }
 
 
-    }
+    
+        public class NewTasksList
+        {
+            public int IdKey { get; set; }
+            public int LinkIDKey { get; set; }
+            public string SenderName { get; set; }
+            public string Subject { get; set; }
+        }
+
+        public class DistinctPrioritiesList
+        {
+            public string Priorities { get; set; }
+        }
+
+        public class UsersInGroupList
+        {
+            public string UserNames { get; set; }
+        }
+
+        public class ExistingIDKeyList
+        {
+            public int IdKey { get; set; }
+        }
+
+        public class ToDoNoteLinkList
+        {
+            public int LinkIdKey { get; set; }
+        }
+
+        /// <summary>
+        /// The current user's new tasks: rows addressed to the user that are still New and not closed,
+        /// leaving out each thread's first row, which is the sender's own.
+        /// </summary>
+        public static List<NewTasksList> GetTotalNewTasks()
+        {
+
+            //temporary storage
+            List<NewTasksList> NewTasks = new List<NewTasksList>();
+
+            //refreshes the sections of app config in case they are changed while app is running
+            ConfigurationManager.RefreshSection("connectionStrings");
+
+            //Grabs the connection string from the app config
+            string connection = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+
+            // On a SqlException what was read so far is returned.
+            try
+            {
+                //uses the connection string to establish a connection
+                using (SqlConnection Con = new SqlConnection(connection))
+                {
+                    //opens the connection
+                    Con.Open();
+
+                    //String containing the query
+                    string Answer = "SELECT IdKey, LinkIdKey, SenderName, Subject FROM ToDoTable WHERE RecName = @RecName AND New = 1 AND Closed = 0 AND IdKey <> LinkIdKey";
+
+                    //Grabs the query
+                    SqlCommand myCommand = new SqlCommand(Answer, Con);
+
+                    //configures it as a text.  It has a few options such as StoredProcedures
+                    myCommand.CommandType = CommandType.Text;
+
+                    myCommand.Parameters.AddWithValue("@RecName", melvinix.PubClass.PUserName);
+
+                    //Creates a Reader for Data
+                    SqlDataReader myReader = myCommand.ExecuteReader();
+
+                    while (myReader.Read())
+                    {
+                        NewTasks.Add(new NewTasksList { IdKey = Convert.ToInt32(myReader.GetValue(0)), LinkIDKey = Convert.ToInt32(myReader.GetValue(1)), SenderName = myReader.GetValue(2).ToString(), Subject = myReader.GetValue(3).ToString() });
+                    }
+                }
+            }
+            catch (SqlException)
+            {
+            }
+
+            return NewTasks;
+        }
+
+        /// <summary>
+        /// Each task priority once.
+        /// </summary>
+        public static List<DistinctPrioritiesList> GetPriorityList()
+        {
+
+            //temporary storage
+            List<DistinctPrioritiesList> Priorities = new List<DistinctPrioritiesList>();
+
+            //refreshes the sections of app config in case they are changed while app is running
+            ConfigurationManager.RefreshSection("connectionStrings");
+
+            //Grabs the connection string from the app config
+            string connection = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+
+            // On a SqlException what was read so far is returned.
+            try
+            {
+                //uses the connection string to establish a connection
+                using (SqlConnection Con = new SqlConnection(connection))
+                {
+                    //opens the connection
+                    Con.Open();
+
+                    //String containing the query
+                    string Answer = "SELECT DISTINCT Priority FROM TaskPriorities";
+
+                    //Grabs the query
+                    SqlCommand myCommand = new SqlCommand(Answer, Con);
+
+                    //configures it as a text.  It has a few options such as StoredProcedures
+                    myCommand.CommandType = CommandType.Text;
+
+
+                    //Creates a Reader for Data
+                    SqlDataReader myReader = myCommand.ExecuteReader();
+
+                    while (myReader.Read())
+                    {
+                        Priorities.Add(new DistinctPrioritiesList { Priorities = myReader.GetValue(0).ToString() });
+                    }
+                }
+            }
+            catch (SqlException)
+            {
+            }
+
+            return Priorities;
+        }
+
+        /// <summary>
+        /// The user names of a group's members.
+        /// </summary>
+        public static List<UsersInGroupList> GetUsersInGroup(string GroupName)
+        {
+
+            //temporary storage
+            List<UsersInGroupList> UserNames = new List<UsersInGroupList>();
+
+            //refreshes the sections of app config in case they are changed while app is running
+            ConfigurationManager.RefreshSection("connectionStrings");
+
+            //Grabs the connection string from the app config
+            string connection = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+
+            // On a SqlException what was read so far is returned.
+            try
+            {
+                //uses the connection string to establish a connection
+                using (SqlConnection Con = new SqlConnection(connection))
+                {
+                    //opens the connection
+                    Con.Open();
+
+                    //String containing the query
+                    string Answer = "SELECT Username FROM UserGroups WHERE GroupName = @GroupName";
+
+                    //Grabs the query
+                    SqlCommand myCommand = new SqlCommand(Answer, Con);
+
+                    //configures it as a text.  It has a few options such as StoredProcedures
+                    myCommand.CommandType = CommandType.Text;
+
+                    myCommand.Parameters.AddWithValue("@GroupName", GroupName ?? "");
+
+                    //Creates a Reader for Data
+                    SqlDataReader myReader = myCommand.ExecuteReader();
+
+                    while (myReader.Read())
+                    {
+                        UserNames.Add(new UsersInGroupList { UserNames = myReader.GetValue(0).ToString() });
+                    }
+                }
+            }
+            catch (SqlException)
+            {
+            }
+
+            return UserNames;
+        }
+
+        /// <summary>
+        /// SenderName of the row with this IdKey; "" when no row matches or the query fails.
+        /// </summary>
+        public static string GetSenderName(Int32 IdKey)
+        {
+
+            //temporary storage
+            string SenderName = "";
+
+            //refreshes the sections of app config in case they are changed while app is running
+            ConfigurationManager.RefreshSection("connectionStrings");
+
+            //Grabs the connection string from the app config
+            string connection = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+
+            // On a SqlException what was read so far is returned.
+            try
+            {
+                //uses the connection string to establish a connection
+                using (SqlConnection Con = new SqlConnection(connection))
+                {
+                    //opens the connection
+                    Con.Open();
+
+                    //String containing the query
+                    string Answer = "SELECT SenderName FROM ToDoTable WHERE IdKey = @IdKey";
+
+                    //Grabs the query
+                    SqlCommand myCommand = new SqlCommand(Answer, Con);
+
+                    //configures it as a text.  It has a few options such as StoredProcedures
+                    myCommand.CommandType = CommandType.Text;
+
+                    myCommand.Parameters.AddWithValue("@IdKey", IdKey);
+
+                    //Creates a Reader for Data
+                    SqlDataReader myReader = myCommand.ExecuteReader();
+
+                    while (myReader.Read())
+                    {
+                        SenderName = myReader.GetValue(0).ToString();
+                    }
+                }
+            }
+            catch (SqlException)
+            {
+            }
+
+            return SenderName;
+        }
+
+        /// <summary>
+        /// The rows that a recipient already has in the thread with this LinkIdKey.
+        /// </summary>
+        public static List<ExistingIDKeyList> GetExistingIDKey(string RecName, Int32 LinkIDKey)
+        {
+
+            //temporary storage
+            List<ExistingIDKeyList> IdKeys = new List<ExistingIDKeyList>();
+
+            //refreshes the sections of app config in case they are changed while app is running
+            ConfigurationManager.RefreshSection("connectionStrings");
+
+            //Grabs the connection string from the app config
+            string connection = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+
+            // On a SqlException what was read so far is returned.
+            try
+            {
+                //uses the connection string to establish a connection
+                using (SqlConnection Con = new SqlConnection(connection))
+                {
+                    //opens the connection
+                    Con.Open();
+
+                    //String containing the query
+                    string Answer = "SELECT IdKey FROM ToDoTable WHERE RecName = @RecName AND LinkIdKey = @LinkIDKey";
+
+                    //Grabs the query
+                    SqlCommand myCommand = new SqlCommand(Answer, Con);
+
+                    //configures it as a text.  It has a few options such as StoredProcedures
+                    myCommand.CommandType = CommandType.Text;
+
+                    myCommand.Parameters.AddWithValue("@RecName", RecName ?? "");
+                    myCommand.Parameters.AddWithValue("@LinkIDKey", LinkIDKey);
+
+                    //Creates a Reader for Data
+                    SqlDataReader myReader = myCommand.ExecuteReader();
+
+                    while (myReader.Read())
+                    {
+                        IdKeys.Add(new ExistingIDKeyList { IdKey = Convert.ToInt32(myReader.GetValue(0)) });
+                    }
+                }
+            }
+            catch (SqlException)
+            {
+            }
+
+            return IdKeys;
+        }
+
+        /// <summary>
+        /// The thread's notes row (ToDoNotes) for this LinkIdKey, if it has one.
+        /// </summary>
+        public static List<ToDoNoteLinkList> CheckIfLinkIdRecordExist(Int32 LinkIDKey)
+        {
+
+            //temporary storage
+            List<ToDoNoteLinkList> NoteLinks = new List<ToDoNoteLinkList>();
+
+            //refreshes the sections of app config in case they are changed while app is running
+            ConfigurationManager.RefreshSection("connectionStrings");
+
+            //Grabs the connection string from the app config
+            string connection = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+
+            // On a SqlException what was read so far is returned.
+            try
+            {
+                //uses the connection string to establish a connection
+                using (SqlConnection Con = new SqlConnection(connection))
+                {
+                    //opens the connection
+                    Con.Open();
+
+                    //String containing the query
+                    string Answer = "SELECT LinkIdKey FROM ToDoNotes WHERE LinkIdKey = @LinkIDKey";
+
+                    //Grabs the query
+                    SqlCommand myCommand = new SqlCommand(Answer, Con);
+
+                    //configures it as a text.  It has a few options such as StoredProcedures
+                    myCommand.CommandType = CommandType.Text;
+
+                    myCommand.Parameters.AddWithValue("@LinkIDKey", LinkIDKey);
+
+                    //Creates a Reader for Data
+                    SqlDataReader myReader = myCommand.ExecuteReader();
+
+                    while (myReader.Read())
+                    {
+                        NoteLinks.Add(new ToDoNoteLinkList { LinkIdKey = Convert.ToInt32(myReader.GetValue(0)) });
+                    }
+                }
+            }
+            catch (SqlException)
+            {
+            }
+
+            return NoteLinks;
+        }
+
+        /// <summary>
+        /// Sets Subject and Notes on the sender's row with this IdKey only.
+        /// </summary>
+        public static void UpdateSenderNotesAndSubject(int IdKey, string Subject, string Notes)
+        {
+
+            //refreshes the sections of app config in case they are changed while app is running
+            ConfigurationManager.RefreshSection("connectionStrings");
+
+            //Grabs the connection string from the app config
+            string connection = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+
+            // A SqlException is caught and ignored.
+            try
+            {
+                //uses the connection string to establish a connection
+                using (SqlConnection Con = new SqlConnection(connection))
+                {
+                    //opens the connection
+                    Con.Open();
+
+                    //This is the sql command to save the changes
+                    string deleteString = "UPDATE ToDoTable SET Subject = @Subject, Notes = @Notes WHERE IdKey = @IdKey";
+
+                    //Grabs the query
+                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+
+                    //configures it as a text.  It has a few options such as StoredProcedures
+                    deleteCommand.CommandType = CommandType.Text;
+
+                    deleteCommand.Parameters.AddWithValue("@Subject", Subject ?? "");
+                    deleteCommand.Parameters.AddWithValue("@Notes", Notes ?? "");
+                    deleteCommand.Parameters.AddWithValue("@IdKey", IdKey);
+
+                    //Sends the query to 
+                    deleteCommand.ExecuteNonQuery();
+
+                    //closes the connection
+                    Con.Close();
+                }
+            }
+            catch (SqlException)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Sets IsGroup on the sender's row with this IdKey only.
+        /// </summary>
+        public static void UpdateSenderGroup(bool IsGroup, int IdKey)
+        {
+
+            //refreshes the sections of app config in case they are changed while app is running
+            ConfigurationManager.RefreshSection("connectionStrings");
+
+            //Grabs the connection string from the app config
+            string connection = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
+
+            // A SqlException is caught and ignored.
+            try
+            {
+                //uses the connection string to establish a connection
+                using (SqlConnection Con = new SqlConnection(connection))
+                {
+                    //opens the connection
+                    Con.Open();
+
+                    //This is the sql command to save the changes
+                    string deleteString = "UPDATE ToDoTable SET IsGroup = @IsGroup WHERE IdKey = @IdKey";
+
+                    //Grabs the query
+                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+
+                    //configures it as a text.  It has a few options such as StoredProcedures
+                    deleteCommand.CommandType = CommandType.Text;
+
+                    deleteCommand.Parameters.AddWithValue("@IsGroup", IsGroup);
+                    deleteCommand.Parameters.AddWithValue("@IdKey", IdKey);
+
+                    //Sends the query to 
+                    deleteCommand.ExecuteNonQuery();
+
+                    //closes the connection
+                    Con.Close();
+                }
+            }
+            catch (SqlException)
+            {
+            }
+        }
+}
 }

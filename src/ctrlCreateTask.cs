@@ -5,14 +5,8 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using CrystalDecisions.Shared;
-using CrystalDecisions.CrystalReports.Engine;
-using MelvinixTransfers;
-using MelvinixBackorder;
-using MelvinixFAC;
 using melvinix;
 using MelvinixDataLib;
 using static MelvinixDataLib.Users;
@@ -365,6 +359,8 @@ namespace FenroTra
             bsTasks.Clear();
             bsTasks.DataSource = db.ToDoTables.Where(T => T.IdKey == IDKEY).First();
             bsTasks.MoveFirst();
+            // The editors' pickers write to NewTask, so it must be the row that they show.
+            NewTask = (ToDoTable)bsTasks.Current;
 
            
 
@@ -561,7 +557,7 @@ namespace FenroTra
                                 }
                                 else
                                 {                                
-                                    TasksDL.InsertToDoTableRec(lblSenderName.Text.Trim(), leTask.Text, RecName, meOwnerNotes.Text, txtType.Text, txtNumbr.Text, txtName.Text, txtSubject.Text, meRecipients.Text, 1, 0, IsGroup, leGroup.Text, 0, 0, Convert.ToInt32(LinkIDKey), chkResponseReq.Checked);
+                                    TasksDL.InsertToDoTableRec(lblSenderName.Text.Trim(), leTask.Text, RecName, meOwnerNotes.Text, txtType.Text, txtNumbr.Text, txtName.Text, txtSubject.Text, meRecipients.Text, 1, 0, Convert.ToInt32(IsGroup), leGroup.Text, 0, 0, Convert.ToInt32(LinkIDKey), Convert.ToInt32(chkResponseReq.Checked));
                                     // Every row in the thread is given the full recipient text, so
                                     // all recipients see the same list.
                                     TasksDL.UpdateToDoTableRecipients(meRecipients.Text, Convert.ToInt32(LinkIDKey));
@@ -672,7 +668,7 @@ namespace FenroTra
                         // text.
                         TasksDL.UpdateToDoTableLinkIDKey(Convert.ToInt32(LinkIDKey), Convert.ToInt32(txtIDKey.Text));
                         TasksDL.UpdateToDoTableRecipients(meRecipients.Text, Convert.ToInt32(LinkIDKey));
-                        TasksDL.UpdateToDoTableSenderPriority(Convert.ToInt32(LinkIDKey), leTask.Text);
+                        TasksDL.UpdateToDoTablePriority(leTask.Text, Convert.ToInt32(LinkIDKey));
                         TasksDL.UpdateSenderNotesAndSubject(Convert.ToInt32(txtIDKey.Text), txtSubject.Text, meOwnerNotes.Text);
 
                         if (IsGroup == true)
@@ -875,7 +871,7 @@ namespace FenroTra
 
             //Update personal notes
             string SenPersonalNotes = TasksDL.GetSenderPersonalNotes(LinkIDKeyInt);
-            string RecPersonalNotes = TasksDL.GetRecipientPersNotes(IDKeyInt);
+            string RecPersonalNotes = TasksDL.GetRecPersonalNotes(IDKeyInt);
 
 
 
@@ -1055,7 +1051,7 @@ namespace FenroTra
                                         }
                                         else
                                         {
-                                            TasksDL.InsertToDoTableRec(lblSenderName.Text.Trim().ToUpper(), leTask.Text, RecName, meOwnerNotes.Text, txtType.Text, txtNumbr.Text, txtName.Text, txtSubject.Text, meRecipients.Text, 1, 0, IsGroup, leGroup.Text, 0, 0, Convert.ToInt32(LinkIDKey), chkResponseReq.Checked);
+                                            TasksDL.InsertToDoTableRec(lblSenderName.Text.Trim().ToUpper(), leTask.Text, RecName, meOwnerNotes.Text, txtType.Text, txtNumbr.Text, txtName.Text, txtSubject.Text, meRecipients.Text, 1, 0, Convert.ToInt32(IsGroup), leGroup.Text, 0, 0, Convert.ToInt32(LinkIDKey), Convert.ToInt32(chkResponseReq.Checked));
                                             TasksDL.UpdateToDoTableRecipients(meRecipients.Text, Convert.ToInt32(LinkIDKey));
 
                                             string OwnerNotes = meOwnerNotes.Text;
@@ -1068,7 +1064,7 @@ namespace FenroTra
 
                                             meOwnerNotes.Text = TheEmail;
 
-                                            TasksDL.UpdateToDoNotes(TheEmail, Convert.ToInt32(txtLinkIDKey.Text));
+                                            TasksDL.UpdateToDoNotesNotes(TheEmail, Convert.ToInt32(txtLinkIDKey.Text));
 
                                         }
 

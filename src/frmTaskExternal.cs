@@ -3,16 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using melvinix;
-using MelvinixBackorder;
-using MelvinixCore;
 using MelvinixDataLib;
-using MelvinixJC;
-using MelvinixLegallyArmed;
-using MelvinixTransfers;
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 using System.Data.SqlClient;
-using MelvinixFAC;
 
 namespace FenroTra
 {

@@ -1,0 +1,128 @@
+// Stand-in for the DevExpress accordion (DevExpress.XtraBars.Navigation), which no package
+// registry serves. Elements stack from the top: a header button for each element whose header is
+// visible (a click toggles Expanded while the element is Enabled), then its content container
+// while it is expanded.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraBars.Navigation
+{
+    public enum ElementStyle { Group, Item }
+
+    public class AccordionControl : Panel, ISupportInitialize
+    {
+        private const int HeaderHeight = 28;
+        private bool arranging;
+
+        public AccordionControl()
+        {
+            AutoScroll = true;
+        }
+
+        public List<AccordionControlElement> Elements { get; } = new List<AccordionControlElement>();
+        public ContextButtonsOptions ContextButtonsOptions { get; } = new ContextButtonsOptions();
+
+        public void BeginInit() { }
+        public void EndInit() { PerformLayout(); }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            if (arranging)
+                return;
+            arranging = true;
+            try
+            {
+                int y = AutoScrollPosition.Y;
+                Arrange(Elements, ref y);
+                AutoScrollMinSize = new Size(0, y - AutoScrollPosition.Y);
+            }
+            finally { arranging = false; }
+        }
+
+        private void Arrange(List<AccordionControlElement> elements, ref int y)
+        {
+            int width = ClientSize.Width;
+            foreach (AccordionControlElement element in elements)
+            {
+                element.Owner = this;
+                if (!Controls.Contains(element.Header))
+                    Controls.Add(element.Header);
+                element.Header.Visible = element.HeaderVisible;
+                element.Header.Enabled = element.Enabled;
+                element.Header.Text = element.Text;
+                if (element.HeaderVisible)
+                {
+                    element.Header.Bounds = new Rectangle(0, y, width, HeaderHeight);
+                    y += HeaderHeight;
+                }
+                Control content = element.ContentContainer;
+                if (content != null)
+                {
+                    content.Visible = element.Expanded;
+                    content.Enabled = element.Enabled;
+                    if (element.Expanded)
+                    {
+                        content.Bounds = new Rectangle(0, y, width, content.Height);
+                        y += content.Height;
+                    }
+                }
+                if (element.Expanded)
+                    Arrange(element.Elements, ref y);
+            }
+        }
+    }
+
+    public class AccordionControlElement
+    {
+        private bool expanded;
+        private bool enabled = true;
+        internal AccordionControl Owner;
+        internal readonly Button Header = new Button { TextAlign = ContentAlignment.MiddleLeft };
+
+        public AccordionControlElement()
+        {
+            Header.Click += (s, e) => Expanded = !Expanded;
+        }
+
+        public List<AccordionControlElement> Elements { get; } = new List<AccordionControlElement>();
+        public bool HeaderVisible { get; set; } = true;
+        public string Text { get; set; }
+        public ElementStyle Style { get; set; }
+        public AccordionContentContainer ContentContainer { get; set; }
+
+        public bool Expanded
+        {
+            get { return expanded; }
+            set { expanded = value; Owner?.PerformLayout(); }
+        }
+
+        public bool Enabled
+        {
+            get { return enabled; }
+            set { enabled = value; Owner?.PerformLayout(); }
+        }
+    }
+
+    public class AccordionContentContainer : Panel
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    /// <summary>Styling values; stored only.</summary>
+    public class ContextButtonsOptions
+    {
+        public Color TopPanelColor { get; set; }
+        public Padding TopPanelPadding { get; set; }
+        public Color NearPanelColor { get; set; }
+        public Padding NearPanelPadding { get; set; }
+        public Color FarPanelColor { get; set; }
+        public Padding FarPanelPadding { get; set; }
+        public Color CenterPanelColor { get; set; }
+        public Color BottomPanelColor { get; set; }
+        public Padding BottomPanelPadding { get; set; }
+    }
+}
