@@ -66,6 +66,33 @@ namespace DevExpress.XtraEditors
             Inner.Dock = DockStyle.Fill;
             Controls.Add(Inner);
             Properties.Changed += (s, e) => Display();
+            DataBindings.CollectionChanged += (s, e) => Follow(e.Element as Binding);
+        }
+
+        // Under Mono a binding neither follows its row's PropertyChanged nor writes an edit back
+        // when the form validates, as .NET's do for the real editors: the editor does both for its
+        // own bindings (see UserChanged).
+        private void Follow(Binding binding)
+        {
+            BindingSource source = binding?.DataSource as BindingSource;
+            if (source == null)
+                return;
+            INotifyPropertyChanged row = null;
+            PropertyChangedEventHandler changed = (s, e) =>
+            {
+                if (e.PropertyName == binding.BindingMemberInfo.BindingField)
+                    binding.ReadValue();
+            };
+            EventHandler current = (s, e) =>
+            {
+                if (row != null)
+                    row.PropertyChanged -= changed;
+                row = source.Current as INotifyPropertyChanged;
+                if (row != null)
+                    row.PropertyChanged += changed;
+            };
+            source.CurrentChanged += current;
+            current(source, EventArgs.Empty);
         }
 
         public object EditValue
@@ -94,11 +121,17 @@ namespace DevExpress.XtraEditors
             set { Properties.ReadOnly = value; }
         }
 
-        /// <summary>What the user types or picks in the inner control becomes the EditValue.</summary>
+        /// <summary>
+        /// What the user types or picks in the inner control becomes the EditValue, and goes to
+        /// the bound row.
+        /// </summary>
         protected void UserChanged(object value)
         {
-            if (!showing)
-                EditValue = value;
+            if (showing)
+                return;
+            EditValue = value;
+            foreach (Binding binding in DataBindings)
+                binding.WriteValue();
         }
 
         private void Display()

@@ -1,0 +1,12 @@
+#!/usr/bin/env bash
+# Builds FenroTra, starts the SQL Server stand-in (creating data/fenrotra.db from db/schema.sql and
+# db/example.sql on the first run), runs the program, and stops the stand-in when it ends.
+set -e
+cd "$(dirname "$0")"
+dotnet build FenroTra.sln -v q -nologo > /dev/null
+mkdir -p data
+mono stubs/SqlServer/bin/Debug/net48/SqlServer.exe 14330 data/fenrotra.db db/schema.sql db/example.sql > data/server.log &
+server=$!
+trap 'kill $server' EXIT
+until grep -q ready data/server.log; do sleep 0.2; done
+mono src/bin/Debug/net48/FenroTra.exe "$@"
