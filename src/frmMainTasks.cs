@@ -73,7 +73,8 @@ namespace FenroTra
 
         public void OpenTask(int IdKey, int LinkIDKey, bool IsNew)
         {
-            ShowPanel(new ctrlCreateTask { IsNewTask = IsNew, IsExisting = !IsNew });
+            // An existing task has been saved, which Reply to all waits for.
+            ShowPanel(new ctrlCreateTask { IsNewTask = IsNew, IsExisting = !IsNew, IsSaved = !IsNew });
             TaskPanel.LoadTaskInformation(IdKey);
             TaskPanel.LoadTaskResponse(LinkIDKey);
 

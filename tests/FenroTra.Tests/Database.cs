@@ -57,6 +57,11 @@ namespace FenroTra.Tests
             }
         }
 
+        public static int Count(string tableAndCondition)
+        {
+            return Convert.ToInt32(Scalar("SELECT COUNT(*) FROM " + tableAndCondition));
+        }
+
         public static void Execute(string sql)
         {
             using (SqlConnection con = new SqlConnection(Connection))
