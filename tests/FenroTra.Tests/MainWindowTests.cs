@@ -36,9 +36,9 @@ namespace FenroTra.Tests
             Assert.Equal(0, Database.Count("ToDoTable WHERE LinkIdKey = 900090009"));
             int link = System.Convert.ToInt32(Database.Scalar("SELECT MIN(IdKey) FROM ToDoTable"));
             Assert.Equal("SAM;BOB;", Database.Scalar("SELECT Recipients FROM ToDoTable WHERE IdKey = " + link));
-            Assert.Equal(1, System.Convert.ToInt32(Database.Scalar("SELECT COUNT(*) FROM ToDoTable WHERE RecName = 'SAM' AND LinkIdKey = " + link + " AND IdKey <> " + link)));
+            Assert.Equal(1, Database.Count("ToDoTable WHERE RecName = 'SAM' AND LinkIdKey = " + link + " AND IdKey <> " + link));
             Assert.Equal(1, Database.Count("ToDoTable WHERE RecName = 'BOB' AND LinkIdKey = " + link + " AND IdKey <> " + link + " AND Subject = 'Quote' AND Priority = 'High' AND New = 1"));
-            Assert.Equal(1, System.Convert.ToInt32(Database.Scalar("SELECT COUNT(*) FROM ToDoNotes WHERE LinkIdKey = " + link)));
+            Assert.Equal(1, Database.Count("ToDoNotes WHERE LinkIdKey = " + link));
             Assert.Equal(0, Database.Count("ToDoTable WHERE Notice = 1"));
         }
 

@@ -35,10 +35,10 @@ namespace FenroTra.Tests
             ((RadioButton)editor.Controls[0].Controls[index]).Checked = true;
         }
 
-        /// <summary>Double-clicks the first task in the main window's list whose text starts so.</summary>
+        /// <summary>Double-clicks the first task in the main window's list whose text holds this.</summary>
         public static ctrlCreateTask Open(frmMainTasks form, string text)
         {
-            form.lstTasks.SelectedItem = form.lstTasks.Items.Cast<Tuple<string, int, int>>().First(t => t.Item1.StartsWith(text));
+            form.lstTasks.SelectedItem = form.lstTasks.Items.Cast<Tuple<string, int, int>>().First(t => t.Item1.Contains(text));
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.lstTasks, new object[] { EventArgs.Empty });
             return form.TaskPanel;
         }
