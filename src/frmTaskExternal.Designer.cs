@@ -632,6 +632,7 @@ namespace FenroTra
             this.btnSave.Size = new System.Drawing.Size(113, 26);
             this.btnSave.TabIndex = 4;
             this.btnSave.Text = "Save/Send";
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // btnClose
             // 

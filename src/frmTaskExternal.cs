@@ -67,6 +67,16 @@ namespace FenroTra
             }
         }
 
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            // Task is the row that the editors are bound to, and FDB was made fresh for it.
+            Validate();
+            bsTasks.EndEdit();
+            FDB.ToDoTables.InsertOnSubmit(Task);
+            FDB.SubmitChanges();
+            Close();
+        }
+
         private void frmTaskExternal_Load(object sender, EventArgs e)
         {
             // The lists must be loaded before the task row exists, so the lookups can resolve the

@@ -87,11 +87,13 @@ namespace DevExpress.XtraEditors
             {
                 if (row != null)
                     row.PropertyChanged -= changed;
-                row = source.Current as INotifyPropertyChanged;
+                int position = source.Position;
+                row = (position >= 0 && position < source.Count ? source[position] : null) as INotifyPropertyChanged;
                 if (row != null)
                     row.PropertyChanged += changed;
             };
             source.CurrentChanged += current;
+            source.ListChanged += (s, e) => current(s, e);
             current(source, EventArgs.Empty);
         }
 
@@ -201,8 +203,10 @@ namespace DevExpress.XtraEditors
 
         protected override void ShowValue()
         {
-            if (EditValue is DateTime)
-                ((DateTimePicker)Inner).Value = (DateTime)EditValue;
+            DateTimePicker picker = (DateTimePicker)Inner;
+            // A new row's date (year 1) is a value the picker cannot show; it keeps its own.
+            if (EditValue is DateTime && (DateTime)EditValue >= picker.MinDate && (DateTime)EditValue <= picker.MaxDate)
+                picker.Value = (DateTime)EditValue;
             Inner.Enabled = !ReadOnly;
         }
 
