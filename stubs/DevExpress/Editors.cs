@@ -32,8 +32,14 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
+    /// <summary>Sizes itself to its text, as the real label does.</summary>
     public class LabelControl : Label
     {
+        public LabelControl()
+        {
+            AutoSize = true;
+        }
+
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 

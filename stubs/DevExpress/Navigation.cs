@@ -1,11 +1,12 @@
 // Stand-in for the DevExpress accordion (DevExpress.XtraBars.Navigation), which no package
 // registry serves. Elements stack from the top: a header button for each element whose header is
 // visible (a click toggles Expanded while the element is Enabled), then its content container
-// while it is expanded.
+// while it is expanded; the expanded containers share the height that the headers leave.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 
@@ -17,11 +18,6 @@ namespace DevExpress.XtraBars.Navigation
     {
         private const int HeaderHeight = 28;
         private bool arranging;
-
-        public AccordionControl()
-        {
-            AutoScroll = true;
-        }
 
         public List<AccordionControlElement> Elements { get; } = new List<AccordionControlElement>();
         public ContextButtonsOptions ContextButtonsOptions { get; } = new ContextButtonsOptions();
@@ -36,42 +32,48 @@ namespace DevExpress.XtraBars.Navigation
             arranging = true;
             try
             {
-                int y = AutoScrollPosition.Y;
-                Arrange(Elements, ref y);
-                AutoScrollMinSize = new Size(0, y - AutoScrollPosition.Y);
-            }
-            finally { arranging = false; }
-        }
-
-        private void Arrange(List<AccordionControlElement> elements, ref int y)
-        {
-            int width = ClientSize.Width;
-            foreach (AccordionControlElement element in elements)
-            {
-                element.Owner = this;
-                if (!Controls.Contains(element.Header))
-                    Controls.Add(element.Header);
-                element.Header.Visible = element.HeaderVisible;
-                element.Header.Enabled = element.Enabled;
-                element.Header.Text = element.Text;
-                if (element.HeaderVisible)
+                List<AccordionControlElement> shown = new List<AccordionControlElement>();
+                Collect(Elements, shown);
+                int headers = shown.Count(e => e.HeaderVisible) * HeaderHeight;
+                int expanded = shown.Count(e => e.Expanded && e.ContentContainer != null);
+                int share = expanded == 0 ? 0 : Math.Max(HeaderHeight, (ClientSize.Height - headers) / expanded);
+                int y = 0;
+                foreach (AccordionControlElement element in shown)
                 {
-                    element.Header.Bounds = new Rectangle(0, y, width, HeaderHeight);
-                    y += HeaderHeight;
-                }
-                Control content = element.ContentContainer;
-                if (content != null)
-                {
+                    if (!Controls.Contains(element.Header))
+                        Controls.Add(element.Header);
+                    element.Header.Visible = element.HeaderVisible;
+                    element.Header.Enabled = element.Enabled;
+                    element.Header.Text = element.Text;
+                    if (element.HeaderVisible)
+                    {
+                        element.Header.Bounds = new Rectangle(0, y, ClientSize.Width, HeaderHeight);
+                        y += HeaderHeight;
+                    }
+                    Control content = element.ContentContainer;
+                    if (content == null)
+                        continue;
                     content.Visible = element.Expanded;
                     content.Enabled = element.Enabled;
                     if (element.Expanded)
                     {
-                        content.Bounds = new Rectangle(0, y, width, content.Height);
-                        y += content.Height;
+                        content.Bounds = new Rectangle(0, y, ClientSize.Width, share);
+                        y += share;
                     }
                 }
+            }
+            finally { arranging = false; }
+        }
+
+        // The elements in the order they show: each, then its children while it is expanded.
+        private void Collect(List<AccordionControlElement> elements, List<AccordionControlElement> shown)
+        {
+            foreach (AccordionControlElement element in elements)
+            {
+                element.Owner = this;
+                shown.Add(element);
                 if (element.Expanded)
-                    Arrange(element.Elements, ref y);
+                    Collect(element.Elements, shown);
             }
         }
     }
