@@ -32,12 +32,13 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
-    /// <summary>Sizes itself to its text, as the real label does.</summary>
+    /// <summary>Sizes itself to its text and follows its bound row, as the real label does.</summary>
     public class LabelControl : Label
     {
         public LabelControl()
         {
             AutoSize = true;
+            DataBindings.CollectionChanged += (s, e) => BaseEdit.Follow(e.Element as Binding);
         }
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -78,7 +79,7 @@ namespace DevExpress.XtraEditors
         // Under Mono a binding neither follows its row's PropertyChanged nor writes an edit back
         // when the form validates, as .NET's do for the real editors: the editor does both for its
         // own bindings (see UserChanged).
-        private void Follow(Binding binding)
+        internal static void Follow(Binding binding)
         {
             BindingSource source = binding?.DataSource as BindingSource;
             if (source == null)

@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress accordion (DevExpress.XtraBars.Navigation), which no package
 // registry serves. Elements stack from the top: a header button for each element whose header is
-// visible (a click toggles Expanded while the element is Enabled), then its content container
+// visible (a click toggles Expanded while the element is Enabled; Enabled governs only the
+// header), then its content container
 // while it is expanded; the expanded containers share the height that the headers leave.
 using System;
 using System.Collections.Generic;
@@ -54,7 +55,6 @@ namespace DevExpress.XtraBars.Navigation
                     if (content == null)
                         continue;
                     content.Visible = element.Expanded;
-                    content.Enabled = element.Enabled;
                     if (element.Expanded)
                     {
                         content.Bounds = new Rectangle(0, y, ClientSize.Width, share);
