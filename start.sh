@@ -9,7 +9,7 @@ mkdir -p data
 mono stubs/SqlServer/bin/Debug/net48/SqlServer.exe 14330 data/fenrotra.db db/schema.sql db/example.sql > data/server.log &
 server=$!
 trap 'kill $server' EXIT
-until grep -q ready data/server.log; do sleep 0.2; done
+until grep -q ready data/server.log; do kill -0 $server; sleep 0.2; done
 program=src/bin/Debug/net48/FenroTra.exe
 if [ "${1:-}" = "--example" ]; then
   shift

@@ -34,10 +34,6 @@ namespace FenroTra
             TaskPanel?.Dispose();
             TaskPanel = Panel;
             pnlTask.Controls.Add(Panel);
-            if (pnlTask.Created)
-            {
-                Panel.CreateControl();
-            }
         }
 
         private void ShowTaskList()

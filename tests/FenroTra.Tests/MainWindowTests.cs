@@ -23,7 +23,7 @@ namespace FenroTra.Tests
                 Assert.Equal("New: 1", form.lblNewCount.Text);
                 Assert.Equal("Open: 0", form.lblOpenCount.Text);
                 Assert.Equal("Closed and completed: 0", form.lblClosedCount.Text);
-                Assert.Equal("New: SAM - Quote", Assert.Single(form.lstTasks.Items).ToString().Split(',')[0].TrimStart('('));
+                Assert.Equal("New: SAM - Quote", ((System.Tuple<string, int, int>)Assert.Single(form.lstTasks.Items)).Item1);
             }
         }
 
