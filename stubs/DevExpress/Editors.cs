@@ -77,8 +77,8 @@ namespace DevExpress.XtraEditors
         }
 
         // Under Mono a binding neither follows its row's PropertyChanged nor writes an edit back
-        // when the form validates, as .NET's do for the real editors: the editor does both for its
-        // own bindings (see UserChanged).
+        // when the form validates, as .NET's do for the real controls: editors and labels follow
+        // their rows here, and editors write the user's edits back (see UserChanged).
         internal static void Follow(Binding binding)
         {
             BindingSource source = binding?.DataSource as BindingSource;
