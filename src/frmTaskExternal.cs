@@ -74,6 +74,17 @@ namespace FenroTra
             bsTasks.EndEdit();
             FDB.ToDoTables.InsertOnSubmit(Task);
             FDB.SubmitChanges();
+
+            // As the panel's Save/Send does: the new row's own IdKey becomes the link key of the
+            // thread, which gets its notes row and a row for each name in the recipients list.
+            LinkIDKey = Task.IdKey;
+            TasksDL.UpdateToDoTableLinkIDKey(LinkIDKey, Task.IdKey);
+            TasksDL.InsertToDoNotes(LinkIDKey);
+            string[] strList = Task.Recipients.Trim().Split(';');
+            for (int i = 0; i < strList.Length - 1; i++)
+            {
+                TasksDL.InsertToDoTableRec(Task.SenderName, Task.Priority, strList[i].Trim(), Task.Notes, Task.Type, Task.TransNumber, Task.Name, Task.Subject, Task.Recipients, 1, 0, Convert.ToInt32(Task.IsGroup), Task.Group, 0, 0, LinkIDKey, Convert.ToInt32(Task.ResponseRequired));
+            }
             Close();
         }
 

@@ -30,7 +30,7 @@ namespace FenroTra.Tests
         }
 
         [Fact]
-        public void SaveSendStoresTheTaskForTheDocumentAndCloses()
+        public void SaveSendStoresTheTaskForTheDocumentAsAThreadReachingEachRecipient()
         {
             frmTaskExternal dialog = OpenForInvoice();
             Pick(dialog.leTask, "Normal");
@@ -38,14 +38,23 @@ namespace FenroTra.Tests
             Type(dialog.meOwnerNotes, "Call about the invoice.");
             Choose(dialog.rGroupRecOrGroup, 0);
             Pick(dialog.leRecipient, "BOB");
+            Pick(dialog.leRecipient, "ANN");
 
             dialog.btnSave.PerformClick();
 
             Assert.True(dialog.IsDisposed);
-            Assert.Equal(1, Database.Count("ToDoTable WHERE SenderName = 'SAM' AND RecName = 'BOB' AND Recipients = 'SAM;BOB;' AND Type = 'INVOICE' AND TransNumber = 'INV-1001' AND Name = 'ACME Ltd' AND CustSupNum = 'C001' AND Priority = 'Normal' AND Subject = 'Overdue' AND Notes = 'Call about the invoice.'"));
-            using (frmMainTasks form = Start("BOB"))
+            int link = (int)Database.Scalar("SELECT IdKey FROM ToDoTable WHERE IdKey = LinkIDKey AND Type = 'INVOICE' AND TransNumber = 'INV-1001' AND Name = 'ACME Ltd' AND CustSupNum = 'C001'");
+            Assert.Equal(1, Database.Count("ToDoNotes WHERE LinkIdKey = " + link));
+            foreach (string name in new[] { "SAM", "BOB", "ANN" })
             {
-                Assert.Equal("INVOICE", Open(form, "New: SAM - Overdue").txtType.Text);
+                Assert.Equal(1, Database.Count("ToDoTable WHERE IdKey <> LinkIDKey AND LinkIDKey = " + link + " AND SenderName = 'SAM' AND RecName = '" + name + "' AND Recipients = 'SAM;BOB;ANN;' AND Type = 'INVOICE' AND TransNumber = 'INV-1001' AND Name = 'ACME Ltd' AND Priority = 'Normal' AND Subject = 'Overdue' AND Notes = 'Call about the invoice.' AND New = 1"));
+            }
+            foreach (string name in new[] { "BOB", "ANN" })
+            {
+                using (frmMainTasks form = Start(name))
+                {
+                    Assert.Equal("INVOICE", Open(form, "New: SAM - Overdue").txtType.Text);
+                }
             }
         }
 
