@@ -30,8 +30,7 @@ namespace MelvinixDataLib
         //Grabs the connection string from the app config
         string connection = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
 
-        // Any SqlException from opening, running or closing ends in the empty catch below, so the
-        // caller cannot tell whether the row was inserted.
+        // A SqlException from opening, running or closing goes on to the caller.
         try
         {
             //uses the connection string to establish a connection
@@ -61,6 +60,7 @@ namespace MelvinixDataLib
         }
         catch (SqlException)
         {
+            throw;
         }
     }
 
@@ -95,9 +95,8 @@ namespace MelvinixDataLib
                     deleteCommand.CommandType = CommandType.Text;
 
 
-                    // Notes is passed as it is, with no null fallback, unlike most string
-                    // parameters in this class.
-                    deleteCommand.Parameters.AddWithValue("@Notes", Notes);
+                    // A null Notes is stored as an empty string.
+                    deleteCommand.Parameters.AddWithValue("@Notes", Notes ?? "");
 
 
                     //Sends the query to 
@@ -131,8 +130,7 @@ namespace MelvinixDataLib
         //Grabs the connection string from the app config
         string connection = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
 
-        // A SqlException is caught and ignored; a failed insert leaves no placeholder row, so
-        // GetNewTaskIdKey then returns 0.
+        // A SqlException goes on to the caller, which must not look for the placeholder row.
         try
         {
             //uses the connection string to establish a connection
@@ -246,6 +244,7 @@ namespace MelvinixDataLib
         }
         catch (SqlException)
         {
+            throw;
         }
     }
 
@@ -284,8 +283,8 @@ namespace MelvinixDataLib
             //Grabs the connection string from the app config
             string connection = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
 
-            // A SqlException is caught and ignored, so the caller gets no sign that the row was
-            // not written.
+            // A SqlException goes on to the caller, so a row that was not written is not taken
+            // as sent.
             try
             {
                 //uses the connection string to establish a connection
@@ -390,8 +389,8 @@ namespace MelvinixDataLib
                     deleteCommand.Parameters.AddWithValue("@SenderName", SenderName ?? "");
                     deleteCommand.Parameters.AddWithValue("@Priority", Priority ?? "");
                     deleteCommand.Parameters.AddWithValue("@RecName", RecName ?? "");
-                    // Notes has no null fallback here, unlike the other string parameters.
-                    deleteCommand.Parameters.AddWithValue("@Notes", Notes);
+                    // A null Notes is stored as an empty string.
+                    deleteCommand.Parameters.AddWithValue("@Notes", Notes ?? "");
                     deleteCommand.Parameters.AddWithValue("@Type", Type ?? "");
                     deleteCommand.Parameters.AddWithValue("@TransNumber", TransNumber ?? "");
                     deleteCommand.Parameters.AddWithValue("@Name", Name ?? "");
@@ -410,13 +409,14 @@ namespace MelvinixDataLib
         }
         catch (SqlException)
         {
+            throw;
         }
     }
 
         /// <summary>
         /// Returns the IdKey of the sender's placeholder row, meaning the row whose LinkIdKey is
-        /// still 900090009 as written by InsertToDoTable. It returns 0 if no such row exists or the
-        /// query fails.
+        /// still 900090009 as written by InsertToDoTable, the newest one if there are several. It
+        /// returns 0 if no such row exists; a failed query throws.
         /// </summary>
         public static int GetNewTaskIdKey(string SenderName)
         {
@@ -432,8 +432,8 @@ namespace MelvinixDataLib
             //Grabs the connection string from the app config
             string connection = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
 
-            // On a SqlException the default of 0 is returned, so callers cannot tell a failure
-            // from "no placeholder row".
+            // A SqlException goes on to the caller, so a failure is not taken for "no placeholder
+            // row".
             try
             {
                 //uses the connection string to establish a connection
@@ -443,7 +443,7 @@ namespace MelvinixDataLib
                     Con.Open();
 
                     //String containing the query
-                    string Answer = "SELECT IdKey FROM ToDoTable WHERE SenderName = @SenderName AND LinkIdKey = 900090009";
+                    string Answer = "SELECT IdKey FROM ToDoTable WHERE SenderName = @SenderName AND LinkIdKey = 900090009 ORDER BY IdKey";
 
 
 
@@ -470,8 +470,7 @@ namespace MelvinixDataLib
 
 
                     // If several placeholder rows exist for this sender, each read overwrites the
-                    // last, so the value returned is whichever row the server sends last. The
-                    // query has no ORDER BY, so that row is not fixed.
+                    // last, so the value returned is the newest row's.
                     while (myReader.Read())
                     {
                         // Goes through ToString and Convert.ToInt32, so a NULL IdKey would become
@@ -483,10 +482,11 @@ namespace MelvinixDataLib
             }
             catch (SqlException)
             {
+                throw;
             }
 
 
-            // 0 means no row was found or the query failed.
+            // 0 means no row was found.
             return taskIdKey;
 
         }
@@ -503,7 +503,7 @@ namespace MelvinixDataLib
             //Grabs the connection string from the app config
             string connection = ConfigurationManager.ConnectionStrings["melvinix.Properties.Settings.NewDataSQLConnectionString"].ConnectionString;
 
-            // A SqlException is caught and ignored, so a failed delete returns normally.
+            // A SqlException goes on to the caller.
             try
             {
                 //uses the connection string to establish a connection
@@ -533,6 +533,7 @@ namespace MelvinixDataLib
             }
             catch (SqlException)
             {
+                throw;
             }
         }
 
@@ -617,8 +618,8 @@ namespace MelvinixDataLib
                     deleteCommand.CommandType = CommandType.Text;
 
 
-                    // Recipients is passed as it is, with no null fallback.
-                    deleteCommand.Parameters.AddWithValue("@Recipients", Recipients);
+                    // A null Recipients is stored as an empty string.
+                    deleteCommand.Parameters.AddWithValue("@Recipients", Recipients ?? "");
 
 
                     //Sends the query to 
@@ -667,8 +668,8 @@ namespace MelvinixDataLib
                     deleteCommand.CommandType = CommandType.Text;
 
 
-                    // Recipients is passed as it is, with no null fallback.
-                    deleteCommand.Parameters.AddWithValue("@Recipients", Recipients);
+                    // A null Recipients is stored as an empty string.
+                    deleteCommand.Parameters.AddWithValue("@Recipients", Recipients ?? "");
 
 
                     //Sends the query to 
@@ -1229,8 +1230,8 @@ namespace MelvinixDataLib
                     deleteCommand.CommandType = CommandType.Text;
 
 
-                    // PersonalNotes is passed as it is, with no null fallback.
-                    deleteCommand.Parameters.AddWithValue("@PersonalNotes", PersonalNotes);
+                    // A null PersonalNotes is stored as an empty string.
+                    deleteCommand.Parameters.AddWithValue("@PersonalNotes", PersonalNotes ?? "");
 
 
                     //Sends the query to 
@@ -1278,8 +1279,8 @@ namespace MelvinixDataLib
                     deleteCommand.CommandType = CommandType.Text;
 
 
-                    // PersonalNotes is passed as it is, with no null fallback.
-                    deleteCommand.Parameters.AddWithValue("@PersonalNotes", PersonalNotes);
+                    // A null PersonalNotes is stored as an empty string.
+                    deleteCommand.Parameters.AddWithValue("@PersonalNotes", PersonalNotes ?? "");
 
 
                     //Sends the query to 
@@ -1323,8 +1324,8 @@ namespace MelvinixDataLib
                     deleteCommand.CommandType = CommandType.Text;
 
 
-                    // Notes is passed as it is, with no null fallback.
-                    deleteCommand.Parameters.AddWithValue("@Notes", Notes);
+                    // A null Notes is stored as an empty string.
+                    deleteCommand.Parameters.AddWithValue("@Notes", Notes ?? "");
 
 
                     //Sends the query to 
@@ -1368,8 +1369,8 @@ namespace MelvinixDataLib
                     deleteCommand.CommandType = CommandType.Text;
 
 
-                    // Notes is passed as it is, with no null fallback.
-                    deleteCommand.Parameters.AddWithValue("@Notes", Notes);
+                    // A null Notes is stored as an empty string.
+                    deleteCommand.Parameters.AddWithValue("@Notes", Notes ?? "");
 
 
                     //Sends the query to 
@@ -1413,8 +1414,8 @@ namespace MelvinixDataLib
                     deleteCommand.CommandType = CommandType.Text;
 
 
-                    // Notes is passed as it is, with no null fallback.
-                    deleteCommand.Parameters.AddWithValue("@Notes", Notes);
+                    // A null Notes is stored as an empty string.
+                    deleteCommand.Parameters.AddWithValue("@Notes", Notes ?? "");
 
 
                     //Sends the query to 

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Linq;
 using MelvinixDataLib;
 using Xunit;
@@ -80,18 +81,22 @@ namespace FenroTra.Tests
         }
 
         [Fact]
-        public void AFailingStatementIsCaughtByTheDataLayer()
+        public void AFailedInsertReachesItsCallerAndAFailedLookupFindsNothing()
         {
             int link = NewThread("SAM");
             Database.Execute("ALTER TABLE ToDoNotes RENAME TO ToDoNotesAway");
+            Database.Execute("ALTER TABLE ToDoTable RENAME TO ToDoTableAway");
             try
             {
-                TasksDL.InsertToDoNotes(link);
+                Assert.Throws<SqlException>(() => TasksDL.InsertToDoNotes(link));
                 Assert.Empty(TasksDL.CheckIfLinkIdRecordExist(link));
+                Assert.Throws<SqlException>(() => TasksDL.InsertToDoTable("SAM"));
+                Assert.Throws<SqlException>(() => TasksDL.InsertToDoTableRec("SAM", "High", "BOB", "Notes", "", "", "", "Quote", "SAM;BOB;", 1, 0, 0, "", 0, 0, link, 1));
             }
             finally
             {
                 Database.Execute("ALTER TABLE ToDoNotesAway RENAME TO ToDoNotes");
+                Database.Execute("ALTER TABLE ToDoTableAway RENAME TO ToDoTable");
             }
             Assert.Equal(0, Database.Count("ToDoNotes"));
         }
