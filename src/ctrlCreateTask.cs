@@ -441,7 +441,11 @@ namespace FenroTra
         {
             
             // EditValue is the Username value member. It is null when the lookup is cleared, and
-            // ToString would then throw.
+            // then there is no recipient to add.
+            if (leRecipient.EditValue == null)
+            {
+                return;
+            }
             Recipient = leRecipient.EditValue.ToString();
             NewTask.RecName = Recipient;
             // Recipients is an upper-case, ';'-terminated list, for example "ANNA;BEN;". Picking
@@ -471,9 +475,14 @@ namespace FenroTra
         private void leGroup_EditValueChanged(object sender, EventArgs e)
         {
             // The list is rebuilt from scratch on each group pick, always starting with the
-            // current user.
+            // current user. A cleared lookup leaves it as it is.
+            if (leGroup.EditValue == null)
+            {
+                return;
+            }
             meRecipients.Text = "";
             meRecipients.Text = ThisUser + "; ";
+            NewTask.Recipients = ThisUser + ";";
             GroupName = leGroup.EditValue.ToString();
             UserGroupList = TasksDL.GetUsersInGroup(GroupName);
             foreach (UsersInGroupList u in UserGroupList)
@@ -542,7 +551,7 @@ namespace FenroTra
                             for (int i = 0; i < TotPrincipals; i++)
                             {
                                 RecName = strList[i].ToString().Trim();
-                                if (OriginalList.Contains(RecName))
+                                if (OriginalList.Split(';').Select(n => n.Trim()).Contains(RecName))
                                 {
                                     // A link key of "0" means the task is not yet linked. Its own
                                     // IdKey then becomes the link key for the whole thread.
@@ -615,6 +624,7 @@ namespace FenroTra
             }
             catch (Exception ex)
             {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message, "Tasks", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
@@ -645,6 +655,7 @@ namespace FenroTra
                 }
                 catch (Exception ex)
                 {
+                    throw;
                 }
 
                 if (txtLinkIDKey.Text != "0")
@@ -1027,7 +1038,7 @@ namespace FenroTra
 
                                     RecName = strList[i].ToString().Trim();
 
-                                    if (OriginalList.Contains(RecName))
+                                    if (OriginalList.Split(';').Select(n => n.Trim()).Contains(RecName))
                                     {
                                         if (txtLinkIDKey.Text == "0")
                                         {

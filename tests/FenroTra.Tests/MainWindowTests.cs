@@ -52,14 +52,44 @@ namespace FenroTra.Tests
         }
 
         [Fact]
+        public void AGroupPickTakesThePlaceOfAnEarlierRecipientWhoseLookupWasCleared()
+        {
+            using (frmMainTasks form = Start("SAM"))
+            {
+                ctrlCreateTask panel = NewTask(form, "High", "Count the stock.");
+                Choose(panel.rGroupRecOrGroup, 0);
+                Pick(panel.leRecipient, "BOB");
+                panel.leRecipient.EditValue = null;
+                Choose(panel.rGroupRecOrGroup, 1);
+                Pick(panel.leGroup, "SALES");
+                Assert.Equal("SAM;BOB;ANN;", panel.meRecipients.Text);
+
+                Assert.Equal(new[] { "Task Saved!" }, Database.Answering(DialogResult.OK, () => panel.btnSave.PerformClick()));
+            }
+            Assert.Equal(1, Database.Count("ToDoTable WHERE RecName = 'BOB' AND IdKey <> LinkIdKey"));
+        }
+
+        [Fact]
+        public void SaveOfATaskChangedMeanwhileSaysWhyAndSendsNothing()
+        {
+            using (frmMainTasks form = Start("SAM"))
+            {
+                ctrlCreateTask panel = NewTask(form, "High", "Please call.");
+                Choose(panel.rGroupRecOrGroup, 0);
+                Pick(panel.leRecipient, "BOB");
+                Database.Execute("UPDATE ToDoTable SET Subject = 'Changed'");
+
+                Assert.Equal(new[] { "Row not found or changed." }, Database.Answering(DialogResult.OK, () => panel.btnSave.PerformClick()));
+            }
+            Assert.Equal(0, Database.Count("ToDoTable WHERE IdKey <> LinkIdKey"));
+        }
+
+        [Fact]
         public void ClearListLeavesOnlyTheSenderInTheRecipientsBox()
         {
             using (frmMainTasks form = Start("SAM"))
             {
-                form.btnNewTask.PerformClick();
-                ctrlCreateTask panel = form.TaskPanel;
-                Pick(panel.leTask, "Low");
-                Type(panel.meOwnerNotes, "Count the stock.");
+                ctrlCreateTask panel = NewTask(form, "Low", "Count the stock.");
                 Choose(panel.rGroupRecOrGroup, 0);
                 Pick(panel.leRecipient, "BOB");
                 Assert.Equal("SAM;BOB;", panel.meRecipients.Text);

@@ -43,16 +43,23 @@ namespace FenroTra.Tests
             return form.TaskPanel;
         }
 
+        /// <summary>Creates a task in the main window and gives it a priority and owner notes.</summary>
+        public static ctrlCreateTask NewTask(frmMainTasks form, string priority, string notes)
+        {
+            form.btnNewTask.PerformClick();
+            ctrlCreateTask panel = form.TaskPanel;
+            Pick(panel.leTask, priority);
+            Type(panel.meOwnerNotes, notes);
+            return panel;
+        }
+
         /// <summary>As SAM, creates a task in the main window, sends it and returns what it said.</summary>
         public static string[] SendTask(string recipient, string subject, bool toGroup = false)
         {
             using (frmMainTasks form = Start("SAM"))
             {
-                form.btnNewTask.PerformClick();
-                ctrlCreateTask panel = form.TaskPanel;
-                Pick(panel.leTask, "High");
+                ctrlCreateTask panel = NewTask(form, "High", "Please call the client.");
                 Type(panel.txtSubject, subject);
-                Type(panel.meOwnerNotes, "Please call the client.");
                 Choose(panel.rGroupRecOrGroup, toGroup ? 1 : 0);
                 Pick(toGroup ? panel.leGroup : panel.leRecipient, recipient);
                 return Database.Answering(DialogResult.OK, () => panel.btnSave.PerformClick()).ToArray();
