@@ -249,8 +249,12 @@ namespace FenroTra
 
         private void leRecipient_EditValueChanged(object sender, EventArgs e)
         {
-            // A recipient must be selected first, because ToString on a null EditValue throws.
-            // Each change appends to Task.Recipients, so earlier picks stay in the list.
+            // A cleared lookup adds no recipient. Each pick appends to Task.Recipients, so earlier
+            // picks stay in the list.
+            if (leRecipient.EditValue == null)
+            {
+                return;
+            }
             Recipient = leRecipient.EditValue.ToString();
             Task.RecName = Recipient;
             Task.Recipients = Task.Recipients + Recipient.ToUpper() + ";";
@@ -274,12 +278,16 @@ namespace FenroTra
 
         private void leGroup_EditValueChanged(object sender, EventArgs e)
         {
-            // The memo is reset to the current user, but Task.Recipients is not reset. Its
-            // existing entries, including any earlier picks, stay in front of the group members.
+            // The memo and Task.Recipients are reset to the current user, so earlier picks and
+            // groups are dropped. A cleared lookup leaves them as they are.
+            if (leGroup.EditValue == null)
+            {
+                return;
+            }
             meRecipients.Text = "";
             meRecipients.Text = ThisUser + "; ";
+            Task.Recipients = ThisUser + ";";
 
-            // A group must be selected first, because a null EditValue throws on ToString.
             GroupName = leGroup.EditValue.ToString();
             UserGroupList = TasksDL.GetUsersInGroup(GroupName);
             foreach (TasksDL.UsersInGroupList UserName in UserGroupList)
@@ -290,7 +298,7 @@ namespace FenroTra
                 Task.Group = GroupName;
 
                 // The sender is skipped whatever its case, so it is not listed twice. If the group
-                // holds only the sender, the memo keeps its reset text.
+                // holds only the sender, the list holds only the sender.
                 if (GroupUserName.ToUpper() != PubClass.PUserName.ToUpper())
                 {
                     Task.Recipients = Task.Recipients + GroupUserName.ToUpper() + ";";

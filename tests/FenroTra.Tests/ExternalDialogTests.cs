@@ -59,6 +59,26 @@ namespace FenroTra.Tests
         }
 
         [Fact]
+        public void SaveSendAfterAGroupPickReachesTheGroupInPlaceOfAnEarlierRecipientWhoseLookupWasCleared()
+        {
+            frmTaskExternal dialog = OpenForInvoice();
+            Pick(dialog.leTask, "Normal");
+            Type(dialog.meOwnerNotes, "Call about the invoice.");
+            Choose(dialog.rGroupRecOrGroup, 0);
+            Pick(dialog.leRecipient, "BOB");
+            dialog.leRecipient.EditValue = null;
+            Choose(dialog.rGroupRecOrGroup, 1);
+            Pick(dialog.leGroup, "SALES");
+
+            dialog.btnSave.PerformClick();
+
+            foreach (string name in new[] { "SAM", "BOB", "ANN" })
+            {
+                Assert.Equal(1, Database.Count("ToDoTable WHERE IdKey <> LinkIDKey AND RecName = '" + name + "' AND Recipients = 'SAM;BOB;ANN;' AND [Group] = 'SALES'"));
+            }
+        }
+
+        [Fact]
         public void CloseAsksFirst()
         {
             frmTaskExternal dialog = OpenForInvoice();
