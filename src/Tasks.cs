@@ -86,7 +86,7 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoNotes SET Notes = @Notes WHERE LinkIdKey = " + LinkIDKey + "" ?? "";
+                    string deleteString = "UPDATE ToDoNotes SET Notes = @Notes WHERE LinkIdKey = " + LinkIDKey;
 
                     //Grabs the query
                     SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
@@ -515,7 +515,7 @@ namespace MelvinixDataLib
 
                     //This is the sql command to save the changes when deleting a task
                     string deleteString = "DELETE FROM ToDoTable " +
-                                         " WHERE IdKey = " + IdKey + "" ?? "";
+                                         " WHERE IdKey = " + IdKey;
 
                     //Grabs the query
                     SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
@@ -563,7 +563,7 @@ namespace MelvinixDataLib
 
                 //This is the sql command to save the changes
                 string deleteString = "UPDATE ToDoTable SET LinkIdKey = " + LinkIDKey + 
-                                      " WHERE IdKey = " + IdKey + "" ?? "";
+                                      " WHERE IdKey = " + IdKey;
 
                 //Grabs the query
                 SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
@@ -609,7 +609,7 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET Recipients = @Recipients WHERE LinkIdKey = " + LinkIDKey + "" ?? "";
+                    string deleteString = "UPDATE ToDoTable SET Recipients = @Recipients WHERE LinkIdKey = " + LinkIDKey;
 
                     //Grabs the query
                     SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
@@ -659,7 +659,7 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET Recipients = @Recipients, LinkIdKey = "+ LinkIDKey + " WHERE IdKey = " + IdKey + "" ?? "";
+                    string deleteString = "UPDATE ToDoTable SET Recipients = @Recipients, LinkIdKey = "+ LinkIDKey + " WHERE IdKey = " + IdKey;
 
                     //Grabs the query
                     SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
@@ -708,7 +708,7 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET Closed = 1,CompleteFlag = 1 WHERE LinkIdKey = " + LinkIDKey + "" ?? "";
+                    string deleteString = "UPDATE ToDoTable SET Closed = 1,CompleteFlag = 1 WHERE LinkIdKey = " + LinkIDKey;
 
                     //Grabs the query
                     SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
@@ -752,7 +752,7 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET Closed = 1 WHERE LinkIdKey = " + LinkIDKey + "" ?? "";
+                    string deleteString = "UPDATE ToDoTable SET Closed = 1 WHERE LinkIdKey = " + LinkIDKey;
 
                     //Grabs the query
                     SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
@@ -799,7 +799,7 @@ namespace MelvinixDataLib
 
                     //This is the sql command to save the changes
                     string deleteString = "UPDATE ToDoTable SET Closed = " + Closed + 
-                                          "  WHERE IdKey = " + IDKey + "" ?? "";
+                                          "  WHERE IdKey = " + IDKey;
 
                     //Grabs the query
                     SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
@@ -847,7 +847,7 @@ namespace MelvinixDataLib
                     //This is the sql command to save the changes
                     string deleteString = "UPDATE ToDoTable SET ClosedByRec = " + ClosedByRec +
                                         " ,ClosedBySender = " + ClosedBySender +
-                                          "  WHERE LinkIdKey = " + LinkIDKey + "" ?? "";
+                                          "  WHERE LinkIdKey = " + LinkIDKey;
 
                     //Grabs the query
                     SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
@@ -894,7 +894,7 @@ namespace MelvinixDataLib
                     //This is the sql command to save the changes
                     string deleteString = "UPDATE ToDoTable SET ClosedByRec = " + ClosedByRec +
                                         " ,ClosedBySender = " + ClosedBySender +
-                                          "  WHERE IdKey = " + IDKey + "" ?? "";
+                                          "  WHERE IdKey = " + IDKey;
 
                     //Grabs the query
                     SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
@@ -939,7 +939,7 @@ namespace MelvinixDataLib
 
                     //This is the sql command to save the changes
                     string deleteString = "UPDATE ToDoTable SET ClosedByRec = " + ClosedByRec +
-                                          "   WHERE IdKey = " + IDKey + "" ?? "";
+                                          "   WHERE IdKey = " + IDKey;
 
                     //Grabs the query
                     SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
@@ -985,8 +985,8 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET Status = " + Status + "" +
-                                          "   WHERE IdKey = " + IDKey + "" ?? "";
+                    string deleteString = "UPDATE ToDoTable SET Status = " + Status +
+                                          "   WHERE IdKey = " + IDKey;
 
                     //Grabs the query
                     SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
@@ -1030,8 +1030,8 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET New = " + New + "" +
-                                          "   WHERE IdKey = " + IDKey + "" ?? "";
+                    string deleteString = "UPDATE ToDoTable SET New = " + New +
+                                          "   WHERE IdKey = " + IDKey;
 
                     //Grabs the query
                     SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
@@ -1076,8 +1076,8 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET Notice = " + Notice + "" +
-                                          "   WHERE IdKey = " + IDKey + "" ?? "";
+                    string deleteString = "UPDATE ToDoTable SET Notice = " + Notice +
+                                          "   WHERE IdKey = " + IDKey;
 
                     //Grabs the query
                     SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
@@ -1123,7 +1123,7 @@ namespace MelvinixDataLib
 
                     //This is the sql command to save the changes
                     string deleteString = "UPDATE ToDoTable SET RepliedBySender = " + RepliedBySender + " , Status = " + Status + ", RepliedByRec = " + RepliedByRec + ",Closed = " + Closed +
-                                        " , ReplyDate = GETDATE() WHERE IdKey = " + IDKey + "" ?? "";
+                                        " , ReplyDate = GETDATE() WHERE IdKey = " + IDKey;
 
                     //Grabs the query
                     SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
@@ -1169,7 +1169,7 @@ namespace MelvinixDataLib
 
                     //This is the sql command to save the changes
                     string deleteString = "UPDATE ToDoTable SET RepliedBySender = " + RepliedBySender + " , Status = " + Status + ", RepliedByRec = " + RepliedByRec + ",Closed = " + Closed +
-                                        " , ReplyDate = GETDATE()  WHERE LinkIdKey = " + LinkIDKey + "" ?? "";
+                                        " , ReplyDate = GETDATE()  WHERE LinkIdKey = " + LinkIDKey;
 
                     //Grabs the query
                     SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
@@ -1221,7 +1221,7 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET PersonalNotes = @PersonalNotes WHERE LinkIdKey = " + LinkIDKey + "" ?? "";
+                    string deleteString = "UPDATE ToDoTable SET PersonalNotes = @PersonalNotes WHERE LinkIdKey = " + LinkIDKey;
 
                     //Grabs the query
                     SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
@@ -1270,7 +1270,7 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET PersonalNotes = @PersonalNotes WHERE IdKey = " + IDKey + "" ?? "";
+                    string deleteString = "UPDATE ToDoTable SET PersonalNotes = @PersonalNotes WHERE IdKey = " + IDKey;
 
                     //Grabs the query
                     SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
@@ -1315,7 +1315,7 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoNotes SET Notes = @Notes  WHERE LinkIdKey = " + LinkIDKey + "" ?? "";
+                    string deleteString = "UPDATE ToDoNotes SET Notes = @Notes  WHERE LinkIdKey = " + LinkIDKey;
 
                     //Grabs the query
                     SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
@@ -1360,7 +1360,7 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET Notes = @Notes  WHERE LinkIdKey = " + LinkIDKey + "" ?? "";
+                    string deleteString = "UPDATE ToDoTable SET Notes = @Notes  WHERE LinkIdKey = " + LinkIDKey;
 
                     //Grabs the query
                     SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
@@ -1405,7 +1405,7 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET Notes = @Notes  WHERE LinkIdKey = " + LinkIDKey + "" ?? "";
+                    string deleteString = "UPDATE ToDoTable SET Notes = @Notes  WHERE LinkIdKey = " + LinkIDKey;
 
                     //Grabs the query
                     SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
@@ -1455,7 +1455,7 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET Priority = @Priority WHERE LinkIdKey = " + LinkIDKey + "" ?? "";
+                    string deleteString = "UPDATE ToDoTable SET Priority = @Priority WHERE LinkIdKey = " + LinkIDKey;
 
                     //Grabs the query
                     SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
@@ -1513,7 +1513,7 @@ namespace MelvinixDataLib
                     Con.Open();
 
                     //String containing the query
-                    string Answer = "SELECT PersonalNotes FROM ToDoTable WHERE IdKey = " + IdKey + "" ?? "";
+                    string Answer = "SELECT PersonalNotes FROM ToDoTable WHERE IdKey = " + IdKey;
 
 
 
@@ -1585,7 +1585,7 @@ namespace MelvinixDataLib
                     Con.Open();
 
                     //String containing the query
-                    string Answer = "SELECT PersonalNotes FROM ToDoTable WHERE IdKey = " + IdKey + "" ?? "";
+                    string Answer = "SELECT PersonalNotes FROM ToDoTable WHERE IdKey = " + IdKey;
 
 
 
