@@ -41,18 +41,18 @@ namespace MelvinixDataLib
 
 
                 //This is the sql command to save the changes
-                string deleteString = "Insert into ToDoNotes " +
+                string query = "Insert into ToDoNotes " +
                                      " (LinkIdKey) Values (" + LinkIDKey + ")";
 
                 //Grabs the query
-                SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                SqlCommand myCommand = new SqlCommand(query, Con);
 
                 //configures it as a text.  It has a few options such as StoredProcedures
-                deleteCommand.CommandType = CommandType.Text;
+                myCommand.CommandType = CommandType.Text;
 
 
                 //Sends the query to 
-                deleteCommand.ExecuteNonQuery();
+                myCommand.ExecuteNonQuery();
 
                 //closes the connection
                 Con.Close();
@@ -86,21 +86,21 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoNotes SET Notes = @Notes WHERE LinkIdKey = " + LinkIDKey;
+                    string query = "UPDATE ToDoNotes SET Notes = @Notes WHERE LinkIdKey = " + LinkIDKey;
 
                     //Grabs the query
-                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
-                    deleteCommand.CommandType = CommandType.Text;
+                    myCommand.CommandType = CommandType.Text;
 
 
                     // A null Notes is stored as an empty string.
-                    deleteCommand.Parameters.AddWithValue("@Notes", Notes ?? "");
+                    myCommand.Parameters.AddWithValue("@Notes", Notes ?? "");
 
 
                     //Sends the query to 
-                    deleteCommand.ExecuteNonQuery();
+                    myCommand.ExecuteNonQuery();
 
                     //closes the connection
                     Con.Close();
@@ -146,7 +146,7 @@ namespace MelvinixDataLib
 
 
 
-                string deleteString = "INSERT INTO ToDoTable (SenderName, " +
+                string query = "INSERT INTO ToDoTable (SenderName, " +
                                                              " DateTime, " +
                                                              " Priority, " +
                                                              " RecName, " +
@@ -221,22 +221,22 @@ namespace MelvinixDataLib
 
 
                     //Grabs the query
-                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                 //configures it as a text.  It has a few options such as StoredProcedures
-                deleteCommand.CommandType = CommandType.Text;
+                myCommand.CommandType = CommandType.Text;
 
 
                 // A null sender is stored as an empty string, so the later lookup by SenderName
                 // still compares equal.
-                deleteCommand.Parameters.AddWithValue("@SenderName", SenderName ?? "");
+                myCommand.Parameters.AddWithValue("@SenderName", SenderName ?? "");
                 // Recipients is the sender followed by ';', e.g. "Sam" becomes "Sam;". A null
                 // SenderName concatenates as empty, which gives ";".
-                deleteCommand.Parameters.AddWithValue("@Recipients", SenderName + ";");
+                myCommand.Parameters.AddWithValue("@Recipients", SenderName + ";");
 
 
                 //Sends the query to 
-                deleteCommand.ExecuteNonQuery();
+                myCommand.ExecuteNonQuery();
 
                 //closes the connection
                 Con.Close();
@@ -300,7 +300,7 @@ namespace MelvinixDataLib
 
 
 
-                    string deleteString = "INSERT INTO ToDoTable (SenderName, " +
+                    string query = "INSERT INTO ToDoTable (SenderName, " +
                                                                  " DateTime, " +
                                                                  " Priority, " +
                                                                  " RecName, " +
@@ -378,30 +378,30 @@ namespace MelvinixDataLib
 
 
                 //Grabs the query
-                SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
-                    deleteCommand.CommandType = CommandType.Text;
+                    myCommand.CommandType = CommandType.Text;
 
 
                     // String values go in as parameters; a null becomes an empty string so that
                     // the column receives '' instead of a missing value.
-                    deleteCommand.Parameters.AddWithValue("@SenderName", SenderName ?? "");
-                    deleteCommand.Parameters.AddWithValue("@Priority", Priority ?? "");
-                    deleteCommand.Parameters.AddWithValue("@RecName", RecName ?? "");
+                    myCommand.Parameters.AddWithValue("@SenderName", SenderName ?? "");
+                    myCommand.Parameters.AddWithValue("@Priority", Priority ?? "");
+                    myCommand.Parameters.AddWithValue("@RecName", RecName ?? "");
                     // A null Notes is stored as an empty string.
-                    deleteCommand.Parameters.AddWithValue("@Notes", Notes ?? "");
-                    deleteCommand.Parameters.AddWithValue("@Type", Type ?? "");
-                    deleteCommand.Parameters.AddWithValue("@TransNumber", TransNumber ?? "");
-                    deleteCommand.Parameters.AddWithValue("@Name", Name ?? "");
-                    deleteCommand.Parameters.AddWithValue("@Subject", Subject ?? "");
-                    deleteCommand.Parameters.AddWithValue("@Recipients", Recipients ?? "");
-                    deleteCommand.Parameters.AddWithValue("@Group", Group ?? "");
+                    myCommand.Parameters.AddWithValue("@Notes", Notes ?? "");
+                    myCommand.Parameters.AddWithValue("@Type", Type ?? "");
+                    myCommand.Parameters.AddWithValue("@TransNumber", TransNumber ?? "");
+                    myCommand.Parameters.AddWithValue("@Name", Name ?? "");
+                    myCommand.Parameters.AddWithValue("@Subject", Subject ?? "");
+                    myCommand.Parameters.AddWithValue("@Recipients", Recipients ?? "");
+                    myCommand.Parameters.AddWithValue("@Group", Group ?? "");
 
 
 
                     //Sends the query to 
-                    deleteCommand.ExecuteNonQuery();
+                    myCommand.ExecuteNonQuery();
 
                 //closes the connection
                 Con.Close();
@@ -443,7 +443,7 @@ namespace MelvinixDataLib
                     Con.Open();
 
                     //String containing the query
-                    string Answer = "SELECT IdKey FROM ToDoTable WHERE SenderName = @SenderName AND LinkIdKey = 900090009 ORDER BY IdKey";
+                    string query = "SELECT IdKey FROM ToDoTable WHERE SenderName = @SenderName AND LinkIdKey = 900090009 ORDER BY IdKey";
 
 
 
@@ -452,7 +452,7 @@ namespace MelvinixDataLib
 
 
                     //Grabs the query
-                    SqlCommand myCommand = new SqlCommand(Answer, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
 
                     //configures it as a text.  It has a few options such as StoredProcedures
@@ -514,18 +514,18 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes when deleting a task
-                    string deleteString = "DELETE FROM ToDoTable " +
+                    string query = "DELETE FROM ToDoTable " +
                                          " WHERE IdKey = " + IdKey;
 
                     //Grabs the query
-                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
-                    deleteCommand.CommandType = CommandType.Text;
+                    myCommand.CommandType = CommandType.Text;
 
 
                     //Sends the query to 
-                    deleteCommand.ExecuteNonQuery();
+                    myCommand.ExecuteNonQuery();
 
                     //closes the connection
                     Con.Close();
@@ -562,18 +562,18 @@ namespace MelvinixDataLib
 
 
                 //This is the sql command to save the changes
-                string deleteString = "UPDATE ToDoTable SET LinkIdKey = " + LinkIDKey + 
+                string query = "UPDATE ToDoTable SET LinkIdKey = " + LinkIDKey + 
                                       " WHERE IdKey = " + IdKey;
 
                 //Grabs the query
-                SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                SqlCommand myCommand = new SqlCommand(query, Con);
 
                 //configures it as a text.  It has a few options such as StoredProcedures
-                deleteCommand.CommandType = CommandType.Text;
+                myCommand.CommandType = CommandType.Text;
 
 
                 //Sends the query to 
-                deleteCommand.ExecuteNonQuery();
+                myCommand.ExecuteNonQuery();
 
                 //closes the connection
                 Con.Close();
@@ -609,21 +609,21 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET Recipients = @Recipients WHERE LinkIdKey = " + LinkIDKey;
+                    string query = "UPDATE ToDoTable SET Recipients = @Recipients WHERE LinkIdKey = " + LinkIDKey;
 
                     //Grabs the query
-                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
-                    deleteCommand.CommandType = CommandType.Text;
+                    myCommand.CommandType = CommandType.Text;
 
 
                     // A null Recipients is stored as an empty string.
-                    deleteCommand.Parameters.AddWithValue("@Recipients", Recipients ?? "");
+                    myCommand.Parameters.AddWithValue("@Recipients", Recipients ?? "");
 
 
                     //Sends the query to 
-                    deleteCommand.ExecuteNonQuery();
+                    myCommand.ExecuteNonQuery();
 
                     //closes the connection
                     Con.Close();
@@ -659,21 +659,21 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET Recipients = @Recipients, LinkIdKey = "+ LinkIDKey + " WHERE IdKey = " + IdKey;
+                    string query = "UPDATE ToDoTable SET Recipients = @Recipients, LinkIdKey = "+ LinkIDKey + " WHERE IdKey = " + IdKey;
 
                     //Grabs the query
-                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
-                    deleteCommand.CommandType = CommandType.Text;
+                    myCommand.CommandType = CommandType.Text;
 
 
                     // A null Recipients is stored as an empty string.
-                    deleteCommand.Parameters.AddWithValue("@Recipients", Recipients ?? "");
+                    myCommand.Parameters.AddWithValue("@Recipients", Recipients ?? "");
 
 
                     //Sends the query to 
-                    deleteCommand.ExecuteNonQuery();
+                    myCommand.ExecuteNonQuery();
 
                     //closes the connection
                     Con.Close();
@@ -708,17 +708,17 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET Closed = 1,CompleteFlag = 1 WHERE LinkIdKey = " + LinkIDKey;
+                    string query = "UPDATE ToDoTable SET Closed = 1,CompleteFlag = 1 WHERE LinkIdKey = " + LinkIDKey;
 
                     //Grabs the query
-                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
-                    deleteCommand.CommandType = CommandType.Text;
+                    myCommand.CommandType = CommandType.Text;
 
 
                     //Sends the query to 
-                    deleteCommand.ExecuteNonQuery();
+                    myCommand.ExecuteNonQuery();
 
                     //closes the connection
                     Con.Close();
@@ -752,17 +752,17 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET Closed = 1 WHERE LinkIdKey = " + LinkIDKey;
+                    string query = "UPDATE ToDoTable SET Closed = 1 WHERE LinkIdKey = " + LinkIDKey;
 
                     //Grabs the query
-                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
-                    deleteCommand.CommandType = CommandType.Text;
+                    myCommand.CommandType = CommandType.Text;
 
 
                     //Sends the query to 
-                    deleteCommand.ExecuteNonQuery();
+                    myCommand.ExecuteNonQuery();
 
                     //closes the connection
                     Con.Close();
@@ -798,18 +798,18 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET Closed = " + Closed + 
+                    string query = "UPDATE ToDoTable SET Closed = " + Closed + 
                                           "  WHERE IdKey = " + IDKey;
 
                     //Grabs the query
-                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
-                    deleteCommand.CommandType = CommandType.Text;
+                    myCommand.CommandType = CommandType.Text;
 
 
                     //Sends the query to 
-                    deleteCommand.ExecuteNonQuery();
+                    myCommand.ExecuteNonQuery();
 
                     //closes the connection
                     Con.Close();
@@ -845,19 +845,19 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET ClosedByRec = " + ClosedByRec +
+                    string query = "UPDATE ToDoTable SET ClosedByRec = " + ClosedByRec +
                                         " ,ClosedBySender = " + ClosedBySender +
                                           "  WHERE LinkIdKey = " + LinkIDKey;
 
                     //Grabs the query
-                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
-                    deleteCommand.CommandType = CommandType.Text;
+                    myCommand.CommandType = CommandType.Text;
 
 
                     //Sends the query to 
-                    deleteCommand.ExecuteNonQuery();
+                    myCommand.ExecuteNonQuery();
 
                     //closes the connection
                     Con.Close();
@@ -892,19 +892,19 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET ClosedByRec = " + ClosedByRec +
+                    string query = "UPDATE ToDoTable SET ClosedByRec = " + ClosedByRec +
                                         " ,ClosedBySender = " + ClosedBySender +
                                           "  WHERE IdKey = " + IDKey;
 
                     //Grabs the query
-                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
-                    deleteCommand.CommandType = CommandType.Text;
+                    myCommand.CommandType = CommandType.Text;
 
 
                     //Sends the query to 
-                    deleteCommand.ExecuteNonQuery();
+                    myCommand.ExecuteNonQuery();
 
                     //closes the connection
                     Con.Close();
@@ -938,18 +938,18 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET ClosedByRec = " + ClosedByRec +
+                    string query = "UPDATE ToDoTable SET ClosedByRec = " + ClosedByRec +
                                           "   WHERE IdKey = " + IDKey;
 
                     //Grabs the query
-                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
-                    deleteCommand.CommandType = CommandType.Text;
+                    myCommand.CommandType = CommandType.Text;
 
 
                     //Sends the query to 
-                    deleteCommand.ExecuteNonQuery();
+                    myCommand.ExecuteNonQuery();
 
                     //closes the connection
                     Con.Close();
@@ -985,18 +985,18 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET Status = " + Status +
+                    string query = "UPDATE ToDoTable SET Status = " + Status +
                                           "   WHERE IdKey = " + IDKey;
 
                     //Grabs the query
-                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
-                    deleteCommand.CommandType = CommandType.Text;
+                    myCommand.CommandType = CommandType.Text;
 
 
                     //Sends the query to 
-                    deleteCommand.ExecuteNonQuery();
+                    myCommand.ExecuteNonQuery();
 
                     //closes the connection
                     Con.Close();
@@ -1030,18 +1030,18 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET New = " + New +
+                    string query = "UPDATE ToDoTable SET New = " + New +
                                           "   WHERE IdKey = " + IDKey;
 
                     //Grabs the query
-                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
-                    deleteCommand.CommandType = CommandType.Text;
+                    myCommand.CommandType = CommandType.Text;
 
 
                     //Sends the query to 
-                    deleteCommand.ExecuteNonQuery();
+                    myCommand.ExecuteNonQuery();
 
                     //closes the connection
                     Con.Close();
@@ -1076,18 +1076,18 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET Notice = " + Notice +
+                    string query = "UPDATE ToDoTable SET Notice = " + Notice +
                                           "   WHERE IdKey = " + IDKey;
 
                     //Grabs the query
-                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
-                    deleteCommand.CommandType = CommandType.Text;
+                    myCommand.CommandType = CommandType.Text;
 
 
                     //Sends the query to 
-                    deleteCommand.ExecuteNonQuery();
+                    myCommand.ExecuteNonQuery();
 
                     //closes the connection
                     Con.Close();
@@ -1122,18 +1122,18 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET RepliedBySender = " + RepliedBySender + " , Status = " + Status + ", RepliedByRec = " + RepliedByRec + ",Closed = " + Closed +
+                    string query = "UPDATE ToDoTable SET RepliedBySender = " + RepliedBySender + " , Status = " + Status + ", RepliedByRec = " + RepliedByRec + ",Closed = " + Closed +
                                         " , ReplyDate = GETDATE() WHERE IdKey = " + IDKey;
 
                     //Grabs the query
-                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
-                    deleteCommand.CommandType = CommandType.Text;
+                    myCommand.CommandType = CommandType.Text;
 
 
                     //Sends the query to 
-                    deleteCommand.ExecuteNonQuery();
+                    myCommand.ExecuteNonQuery();
 
                     //closes the connection
                     Con.Close();
@@ -1168,18 +1168,18 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET RepliedBySender = " + RepliedBySender + " , Status = " + Status + ", RepliedByRec = " + RepliedByRec + ",Closed = " + Closed +
+                    string query = "UPDATE ToDoTable SET RepliedBySender = " + RepliedBySender + " , Status = " + Status + ", RepliedByRec = " + RepliedByRec + ",Closed = " + Closed +
                                         " , ReplyDate = GETDATE()  WHERE LinkIdKey = " + LinkIDKey;
 
                     //Grabs the query
-                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
-                    deleteCommand.CommandType = CommandType.Text;
+                    myCommand.CommandType = CommandType.Text;
 
 
                     //Sends the query to 
-                    deleteCommand.ExecuteNonQuery();
+                    myCommand.ExecuteNonQuery();
 
                     //closes the connection
                     Con.Close();
@@ -1221,21 +1221,21 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET PersonalNotes = @PersonalNotes WHERE LinkIdKey = " + LinkIDKey;
+                    string query = "UPDATE ToDoTable SET PersonalNotes = @PersonalNotes WHERE LinkIdKey = " + LinkIDKey;
 
                     //Grabs the query
-                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
-                    deleteCommand.CommandType = CommandType.Text;
+                    myCommand.CommandType = CommandType.Text;
 
 
                     // A null PersonalNotes is stored as an empty string.
-                    deleteCommand.Parameters.AddWithValue("@PersonalNotes", PersonalNotes ?? "");
+                    myCommand.Parameters.AddWithValue("@PersonalNotes", PersonalNotes ?? "");
 
 
                     //Sends the query to 
-                    deleteCommand.ExecuteNonQuery();
+                    myCommand.ExecuteNonQuery();
 
                     //closes the connection
                     Con.Close();
@@ -1270,21 +1270,21 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET PersonalNotes = @PersonalNotes WHERE IdKey = " + IDKey;
+                    string query = "UPDATE ToDoTable SET PersonalNotes = @PersonalNotes WHERE IdKey = " + IDKey;
 
                     //Grabs the query
-                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
-                    deleteCommand.CommandType = CommandType.Text;
+                    myCommand.CommandType = CommandType.Text;
 
 
                     // A null PersonalNotes is stored as an empty string.
-                    deleteCommand.Parameters.AddWithValue("@PersonalNotes", PersonalNotes ?? "");
+                    myCommand.Parameters.AddWithValue("@PersonalNotes", PersonalNotes ?? "");
 
 
                     //Sends the query to 
-                    deleteCommand.ExecuteNonQuery();
+                    myCommand.ExecuteNonQuery();
 
                     //closes the connection
                     Con.Close();
@@ -1315,21 +1315,21 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoNotes SET Notes = @Notes  WHERE LinkIdKey = " + LinkIDKey;
+                    string query = "UPDATE ToDoNotes SET Notes = @Notes  WHERE LinkIdKey = " + LinkIDKey;
 
                     //Grabs the query
-                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
-                    deleteCommand.CommandType = CommandType.Text;
+                    myCommand.CommandType = CommandType.Text;
 
 
                     // A null Notes is stored as an empty string.
-                    deleteCommand.Parameters.AddWithValue("@Notes", Notes ?? "");
+                    myCommand.Parameters.AddWithValue("@Notes", Notes ?? "");
 
 
                     //Sends the query to 
-                    deleteCommand.ExecuteNonQuery();
+                    myCommand.ExecuteNonQuery();
 
                     //closes the connection
                     Con.Close();
@@ -1360,21 +1360,21 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET Notes = @Notes  WHERE LinkIdKey = " + LinkIDKey;
+                    string query = "UPDATE ToDoTable SET Notes = @Notes  WHERE LinkIdKey = " + LinkIDKey;
 
                     //Grabs the query
-                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
-                    deleteCommand.CommandType = CommandType.Text;
+                    myCommand.CommandType = CommandType.Text;
 
 
                     // A null Notes is stored as an empty string.
-                    deleteCommand.Parameters.AddWithValue("@Notes", Notes ?? "");
+                    myCommand.Parameters.AddWithValue("@Notes", Notes ?? "");
 
 
                     //Sends the query to 
-                    deleteCommand.ExecuteNonQuery();
+                    myCommand.ExecuteNonQuery();
 
                     //closes the connection
                     Con.Close();
@@ -1405,21 +1405,21 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET Notes = @Notes  WHERE LinkIdKey = " + LinkIDKey;
+                    string query = "UPDATE ToDoTable SET Notes = @Notes  WHERE LinkIdKey = " + LinkIDKey;
 
                     //Grabs the query
-                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
-                    deleteCommand.CommandType = CommandType.Text;
+                    myCommand.CommandType = CommandType.Text;
 
 
                     // A null Notes is stored as an empty string.
-                    deleteCommand.Parameters.AddWithValue("@Notes", Notes ?? "");
+                    myCommand.Parameters.AddWithValue("@Notes", Notes ?? "");
 
 
                     //Sends the query to 
-                    deleteCommand.ExecuteNonQuery();
+                    myCommand.ExecuteNonQuery();
 
                     //closes the connection
                     Con.Close();
@@ -1455,21 +1455,21 @@ namespace MelvinixDataLib
 
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET Priority = @Priority WHERE LinkIdKey = " + LinkIDKey;
+                    string query = "UPDATE ToDoTable SET Priority = @Priority WHERE LinkIdKey = " + LinkIDKey;
 
                     //Grabs the query
-                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
-                    deleteCommand.CommandType = CommandType.Text;
+                    myCommand.CommandType = CommandType.Text;
 
 
                     // A null priority is stored as an empty string.
-                    deleteCommand.Parameters.AddWithValue("@Priority", Priority ?? "");
+                    myCommand.Parameters.AddWithValue("@Priority", Priority ?? "");
 
 
                     //Sends the query to 
-                    deleteCommand.ExecuteNonQuery();
+                    myCommand.ExecuteNonQuery();
 
                     //closes the connection
                     Con.Close();
@@ -1513,7 +1513,7 @@ namespace MelvinixDataLib
                     Con.Open();
 
                     //String containing the query
-                    string Answer = "SELECT PersonalNotes FROM ToDoTable WHERE IdKey = " + IdKey;
+                    string query = "SELECT PersonalNotes FROM ToDoTable WHERE IdKey = " + IdKey;
 
 
 
@@ -1522,7 +1522,7 @@ namespace MelvinixDataLib
 
 
                     //Grabs the query
-                    SqlCommand myCommand = new SqlCommand(Answer, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
 
                     //configures it as a text.  It has a few options such as StoredProcedures
@@ -1585,7 +1585,7 @@ namespace MelvinixDataLib
                     Con.Open();
 
                     //String containing the query
-                    string Answer = "SELECT PersonalNotes FROM ToDoTable WHERE IdKey = " + IdKey;
+                    string query = "SELECT PersonalNotes FROM ToDoTable WHERE IdKey = " + IdKey;
 
 
 
@@ -1594,7 +1594,7 @@ namespace MelvinixDataLib
 
 
                     //Grabs the query
-                    SqlCommand myCommand = new SqlCommand(Answer, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
 
                     //configures it as a text.  It has a few options such as StoredProcedures
@@ -1680,10 +1680,10 @@ namespace MelvinixDataLib
                     Con.Open();
 
                     //String containing the query
-                    string Answer = "SELECT IdKey, LinkIdKey, SenderName, Subject FROM ToDoTable WHERE RecName = @RecName AND New = 1 AND Closed = 0 AND IdKey <> LinkIdKey";
+                    string query = "SELECT IdKey, LinkIdKey, SenderName, Subject FROM ToDoTable WHERE RecName = @RecName AND New = 1 AND Closed = 0 AND IdKey <> LinkIdKey";
 
                     //Grabs the query
-                    SqlCommand myCommand = new SqlCommand(Answer, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
                     myCommand.CommandType = CommandType.Text;
@@ -1731,10 +1731,10 @@ namespace MelvinixDataLib
                     Con.Open();
 
                     //String containing the query
-                    string Answer = "SELECT DISTINCT Priority FROM TaskPriorities";
+                    string query = "SELECT DISTINCT Priority FROM TaskPriorities";
 
                     //Grabs the query
-                    SqlCommand myCommand = new SqlCommand(Answer, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
                     myCommand.CommandType = CommandType.Text;
@@ -1781,10 +1781,10 @@ namespace MelvinixDataLib
                     Con.Open();
 
                     //String containing the query
-                    string Answer = "SELECT Username FROM UserGroups WHERE GroupName = @GroupName";
+                    string query = "SELECT Username FROM UserGroups WHERE GroupName = @GroupName";
 
                     //Grabs the query
-                    SqlCommand myCommand = new SqlCommand(Answer, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
                     myCommand.CommandType = CommandType.Text;
@@ -1832,10 +1832,10 @@ namespace MelvinixDataLib
                     Con.Open();
 
                     //String containing the query
-                    string Answer = "SELECT SenderName FROM ToDoTable WHERE IdKey = @IdKey";
+                    string query = "SELECT SenderName FROM ToDoTable WHERE IdKey = @IdKey";
 
                     //Grabs the query
-                    SqlCommand myCommand = new SqlCommand(Answer, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
                     myCommand.CommandType = CommandType.Text;
@@ -1883,10 +1883,10 @@ namespace MelvinixDataLib
                     Con.Open();
 
                     //String containing the query
-                    string Answer = "SELECT IdKey FROM ToDoTable WHERE RecName = @RecName AND LinkIdKey = @LinkIDKey";
+                    string query = "SELECT IdKey FROM ToDoTable WHERE RecName = @RecName AND LinkIdKey = @LinkIDKey";
 
                     //Grabs the query
-                    SqlCommand myCommand = new SqlCommand(Answer, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
                     myCommand.CommandType = CommandType.Text;
@@ -1935,10 +1935,10 @@ namespace MelvinixDataLib
                     Con.Open();
 
                     //String containing the query
-                    string Answer = "SELECT LinkIdKey FROM ToDoNotes WHERE LinkIdKey = @LinkIDKey";
+                    string query = "SELECT LinkIdKey FROM ToDoNotes WHERE LinkIdKey = @LinkIDKey";
 
                     //Grabs the query
-                    SqlCommand myCommand = new SqlCommand(Answer, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
                     myCommand.CommandType = CommandType.Text;
@@ -1983,20 +1983,20 @@ namespace MelvinixDataLib
                     Con.Open();
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET Subject = @Subject, Notes = @Notes WHERE IdKey = @IdKey";
+                    string query = "UPDATE ToDoTable SET Subject = @Subject, Notes = @Notes WHERE IdKey = @IdKey";
 
                     //Grabs the query
-                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
-                    deleteCommand.CommandType = CommandType.Text;
+                    myCommand.CommandType = CommandType.Text;
 
-                    deleteCommand.Parameters.AddWithValue("@Subject", Subject ?? "");
-                    deleteCommand.Parameters.AddWithValue("@Notes", Notes ?? "");
-                    deleteCommand.Parameters.AddWithValue("@IdKey", IdKey);
+                    myCommand.Parameters.AddWithValue("@Subject", Subject ?? "");
+                    myCommand.Parameters.AddWithValue("@Notes", Notes ?? "");
+                    myCommand.Parameters.AddWithValue("@IdKey", IdKey);
 
                     //Sends the query to 
-                    deleteCommand.ExecuteNonQuery();
+                    myCommand.ExecuteNonQuery();
 
                     //closes the connection
                     Con.Close();
@@ -2029,19 +2029,19 @@ namespace MelvinixDataLib
                     Con.Open();
 
                     //This is the sql command to save the changes
-                    string deleteString = "UPDATE ToDoTable SET IsGroup = @IsGroup WHERE IdKey = @IdKey";
+                    string query = "UPDATE ToDoTable SET IsGroup = @IsGroup WHERE IdKey = @IdKey";
 
                     //Grabs the query
-                    SqlCommand deleteCommand = new SqlCommand(deleteString, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
-                    deleteCommand.CommandType = CommandType.Text;
+                    myCommand.CommandType = CommandType.Text;
 
-                    deleteCommand.Parameters.AddWithValue("@IsGroup", IsGroup);
-                    deleteCommand.Parameters.AddWithValue("@IdKey", IdKey);
+                    myCommand.Parameters.AddWithValue("@IsGroup", IsGroup);
+                    myCommand.Parameters.AddWithValue("@IdKey", IdKey);
 
                     //Sends the query to 
-                    deleteCommand.ExecuteNonQuery();
+                    myCommand.ExecuteNonQuery();
 
                     //closes the connection
                     Con.Close();

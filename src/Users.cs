@@ -45,10 +45,10 @@ namespace MelvinixDataLib
                     Con.Open();
 
                     //String containing the query
-                    string Answer = "SELECT DISTINCT GroupName FROM UserGroups";
+                    string query = "SELECT DISTINCT GroupName FROM UserGroups";
 
                     //Grabs the query
-                    SqlCommand myCommand = new SqlCommand(Answer, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
                     myCommand.CommandType = CommandType.Text;
@@ -95,10 +95,10 @@ namespace MelvinixDataLib
                     Con.Open();
 
                     //String containing the query
-                    string Answer = "SELECT Username FROM Users WHERE Active = @Active AND Locked = @Locked";
+                    string query = "SELECT Username FROM Users WHERE Active = @Active AND Locked = @Locked";
 
                     //Grabs the query
-                    SqlCommand myCommand = new SqlCommand(Answer, Con);
+                    SqlCommand myCommand = new SqlCommand(query, Con);
 
                     //configures it as a text.  It has a few options such as StoredProcedures
                     myCommand.CommandType = CommandType.Text;
