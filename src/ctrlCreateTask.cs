@@ -134,7 +134,7 @@ namespace FenroTra
                 // The three closed lists split on who sent and who received: sent to others,
                 // received from others, and sent to self. The splits do not overlap, so their
                 // combined Count is the closed-and-completed total.
-                var CList1 = (from T in db.ToDoTables
+                ListClosed1 = (from T in db.ToDoTables
                               where T.SenderName == ThisUser
                               where T.RecName != ThisUser
                               where T.CompleteFlag == true
@@ -142,9 +142,8 @@ namespace FenroTra
                               where T.RepliedByRec == false
                               where T.RepliedBySender == false
                               select T).ToList();
-                ListClosed1 = CList1;
 
-                var CList2 = (from T in db.ToDoTables
+                ListClosed2 = (from T in db.ToDoTables
                               where T.SenderName != ThisUser
                               where T.RecName == ThisUser
                               where T.CompleteFlag == true
@@ -152,9 +151,8 @@ namespace FenroTra
                               where T.RepliedByRec == false
                               where T.RepliedBySender == false
                               select T).ToList();
-                ListClosed2 = CList2;
 
-                var CList3 = (from T in db.ToDoTables
+                ListClosed3 = (from T in db.ToDoTables
                               where T.SenderName == ThisUser
                               where T.RecName == ThisUser
                               where T.CompleteFlag == true
@@ -162,7 +160,6 @@ namespace FenroTra
                               where T.RepliedByRec == false
                               where T.RepliedBySender == false
                               select T).ToList();
-                ListClosed3 = CList3;
 
                 // Concat keeps every row, so each closed list must stay disjoint from the others
                 // or tasks would be counted twice.
@@ -173,7 +170,7 @@ namespace FenroTra
 
                 //***
 
-                var tList1 = (from T in db.ToDoTables
+                List1 = (from T in db.ToDoTables
                               where T.RecName == ThisUser
                               where T.Closed == false
                               where T.CompleteFlag == false
@@ -184,7 +181,6 @@ namespace FenroTra
                               where T.SenderName != ThisUser
                               where T.RepliedBySender == false
                               select T).ToList();
-                List1 = tList1;
 
 
                 List2 = (from A in db.ToDoTables
@@ -487,7 +483,7 @@ namespace FenroTra
             UserGroupList = TasksDL.GetUsersInGroup(GroupName);
             foreach (UsersInGroupList u in UserGroupList)
             {
-                GroupUserName = u.UserNames.ToString().Trim();
+                GroupUserName = u.UserNames.Trim();
                 NewTask.Group = GroupName;
                 // The current user is skipped so a group task does not add the sender as a
                 // recipient twice.
@@ -541,8 +537,7 @@ namespace FenroTra
                     {
                         if (CheckExistIDKey == "" || RecipientsAdded == true)
                         {
-                            string tr = meRecipients.Text.Trim();
-                            string[] strList = tr.Split(';');
+                            string[] strList = meRecipients.Text.Trim().Split(';');
                             // Every name ends with ';', so Split leaves an empty last element. For
                             // "ME;ANNA;BEN;" the split gives 4 parts and 3 names are processed.
                             int TotPrincipals = strList.Length - 1;
@@ -550,7 +545,7 @@ namespace FenroTra
 
                             for (int i = 0; i < TotPrincipals; i++)
                             {
-                                RecName = strList[i].ToString().Trim();
+                                RecName = strList[i].Trim();
                                 if (OriginalList.Split(';').Select(n => n.Trim()).Contains(RecName))
                                 {
                                     // A link key of "0" means the task is not yet linked. Its own
@@ -566,10 +561,10 @@ namespace FenroTra
                                 }
                                 else
                                 {                                
-                                    TasksDL.InsertToDoTableRec(lblSenderName.Text.Trim(), leTask.Text, RecName, meOwnerNotes.Text, txtType.Text, txtNumbr.Text, txtName.Text, txtSubject.Text, meRecipients.Text, 1, 0, Convert.ToInt32(IsGroup), leGroup.Text, 0, 0, Convert.ToInt32(LinkIDKey), Convert.ToInt32(chkResponseReq.Checked));
+                                    TasksDL.InsertToDoTableRec(lblSenderName.Text.Trim(), leTask.Text, RecName, meOwnerNotes.Text, txtType.Text, txtNumbr.Text, txtName.Text, txtSubject.Text, meRecipients.Text, 1, 0, Convert.ToInt32(IsGroup), leGroup.Text, 0, 0, LinkIDKey, Convert.ToInt32(chkResponseReq.Checked));
                                     // Every row in the thread is given the full recipient text, so
                                     // all recipients see the same list.
-                                    TasksDL.UpdateToDoTableRecipients(meRecipients.Text, Convert.ToInt32(LinkIDKey));
+                                    TasksDL.UpdateToDoTableRecipients(meRecipients.Text, LinkIDKey);
 
                                 }
 
@@ -601,7 +596,7 @@ namespace FenroTra
 
                             // On a new task with recipients, the notice value is set to 0 on the
                             // linked rows.
-                            TasksDL.UpdateToDoTableNotice(0, Convert.ToInt32(LinkIDKey));
+                            TasksDL.UpdateToDoTableNotice(0, LinkIDKey);
 
                         }
 
@@ -609,7 +604,7 @@ namespace FenroTra
                     else
                     {
                         //If no recipients are added...you need to be warned!!!
-                        TasksDL.UpdateToDoTableNotice(1, Convert.ToInt32(LinkIDKey));
+                        TasksDL.UpdateToDoTableNotice(1, LinkIDKey);
                     }
 
                     IsSaved = true;
@@ -653,7 +648,7 @@ namespace FenroTra
 
 
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     throw;
                 }
@@ -670,16 +665,16 @@ namespace FenroTra
                         TasksDL.InsertToDoNotes(LinkIDKey);
                     }
 
-                    TasksDL.UpdateToDoNotesNotes(meResponseNotes.Text, Convert.ToInt32(LinkIDKey));
+                    TasksDL.UpdateToDoNotesNotes(meResponseNotes.Text, LinkIDKey);
 
                     if (RecipientsAdded == true)
                     {
                         // These thread-wide updates run only after recipients were chosen in this
                         // session. Otherwise a reopened task would be overwritten with unchanged
                         // text.
-                        TasksDL.UpdateToDoTableLinkIDKey(Convert.ToInt32(LinkIDKey), Convert.ToInt32(txtIDKey.Text));
-                        TasksDL.UpdateToDoTableRecipients(meRecipients.Text, Convert.ToInt32(LinkIDKey));
-                        TasksDL.UpdateToDoTablePriority(leTask.Text, Convert.ToInt32(LinkIDKey));
+                        TasksDL.UpdateToDoTableLinkIDKey(LinkIDKey, Convert.ToInt32(txtIDKey.Text));
+                        TasksDL.UpdateToDoTableRecipients(meRecipients.Text, LinkIDKey);
+                        TasksDL.UpdateToDoTablePriority(leTask.Text, LinkIDKey);
                         TasksDL.UpdateSenderNotesAndSubject(Convert.ToInt32(txtIDKey.Text), txtSubject.Text, meOwnerNotes.Text);
 
                         if (IsGroup == true)
@@ -699,7 +694,7 @@ namespace FenroTra
                 {
                     if (RecipientsAdded == true)
                     {
-                        TasksDL.UpdateToDoTableRecipientsANDLinkIDKey(meRecipients.Text.Trim(), Convert.ToInt32(LinkIDKey), Convert.ToInt32(txtIDKey.Text));
+                        TasksDL.UpdateToDoTableRecipientsANDLinkIDKey(meRecipients.Text.Trim(), LinkIDKey, Convert.ToInt32(txtIDKey.Text));
                     }
                 }
 
@@ -708,7 +703,7 @@ namespace FenroTra
                 // its own row, while a recipient's save updates only their own row.
                 if (lblSenderName.Text.ToUpper() == ThisUser.ToUpper())
                 {
-                    TasksDL.UpdateToDoTableRepliesByLinkIdKey(1, 5, 0, 0, Convert.ToInt32(LinkIDKey));
+                    TasksDL.UpdateToDoTableRepliesByLinkIdKey(1, 5, 0, 0, LinkIDKey);
                     TasksDL.UpdateToDoTableRepliesByIdKey(1, 5, 0, 0, Convert.ToInt32(txtIDKey.Text));
 
                 }
@@ -721,12 +716,12 @@ namespace FenroTra
                 // precedence for the thread.
                 if (IsClosing == true)
                 {
-                    TasksDL.UpdateToDoTableRepliesByLinkIdKey(0, 5, 0, 1, Convert.ToInt32(LinkIDKey));
+                    TasksDL.UpdateToDoTableRepliesByLinkIdKey(0, 5, 0, 1, LinkIDKey);
 
                     DevExpress.XtraEditors.XtraMessageBox.Show("Task Closed", "Task", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
 
-                TasksDL.UpdateToDoTableClosedBy(0, 0, Convert.ToInt32(LinkIDKey));
+                TasksDL.UpdateToDoTableClosedBy(0, 0, LinkIDKey);
 
             }
         }
@@ -805,7 +800,7 @@ namespace FenroTra
 
                 // The status updates below need a loaded task. With no IdKey the control just
                 // reloads.
-                string txtIDKeyS = txtIDKey.Text.ToString().Trim();
+                string txtIDKeyS = txtIDKey.Text.Trim();
                 string txtSendName = lblSenderName.Text.Trim();
                 string txtRecName = leRecipient.Text.Trim();
 
@@ -928,7 +923,7 @@ namespace FenroTra
                     {
                         if (ReplyClose == true)
                         {
-                            TasksDL.UpdateToDoTableClosedByRecIdKey(1, Convert.ToInt32(ID));
+                            TasksDL.UpdateToDoTableClosedByRecIdKey(1, ID);
 
                         }
 
@@ -937,28 +932,28 @@ namespace FenroTra
 
                     if (lblSenderName.Text.ToUpper() == ThisUser.ToUpper())
                     {
-                        TasksDL.UpdateToDoTableRepliesByIdKey(1, 5, 0, 0, Convert.ToInt32(ID));
+                        TasksDL.UpdateToDoTableRepliesByIdKey(1, 5, 0, 0, ID);
                     }
                     else
                     {
                         if (ReplyClose == true)
                         {
-                            TasksDL.UpdateToDoTableClosedByIdKey(1, 0, Convert.ToInt32(ID));
+                            TasksDL.UpdateToDoTableClosedByIdKey(1, 0, ID);
                             // A recipient's reply-and-close closes only their own row; the rest of
                             // the thread stays open.
-                            TasksDL.UpdateToDoTableClosedIDKey(1, Convert.ToInt32(ID));
-                            TasksDL.UpdateToDoTableRepliesByIdKey(0, 4, 1, 1, Convert.ToInt32(ID));
+                            TasksDL.UpdateToDoTableClosedIDKey(1, ID);
+                            TasksDL.UpdateToDoTableRepliesByIdKey(0, 4, 1, 1, ID);
                         }
                         else
                         {
-                            TasksDL.UpdateToDoTableRepliesByIdKey(0, 4, 1, 0, Convert.ToInt32(ID));
+                            TasksDL.UpdateToDoTableRepliesByIdKey(0, 4, 1, 0, ID);
                         }
 
                     }
 
 
-                    TasksDL.UpdateToDoTablePersonalNotesIDKey(SenderReplyNotes, Convert.ToInt32(LinkIDKeyInt));
-                    TasksDL.UpdateToDoTablePersonalNotesIDKey(RecipientReplyNotes, Convert.ToInt32(IDKeyInt));
+                    TasksDL.UpdateToDoTablePersonalNotesIDKey(SenderReplyNotes, LinkIDKeyInt);
+                    TasksDL.UpdateToDoTablePersonalNotesIDKey(RecipientReplyNotes, IDKeyInt);
                     IsSavedToSender = 1;
 
 
@@ -967,8 +962,8 @@ namespace FenroTra
             }
 
             //Removing sender and ToDoNote from NEW list.
-            TasksDL.UpdateToDoTableNew(0, Convert.ToInt32(LinkIDKeyInt));
-            TasksDL.UpdateToDoTableNew(0, Convert.ToInt32(IDKeyInt));
+            TasksDL.UpdateToDoTableNew(0, LinkIDKeyInt);
+            TasksDL.UpdateToDoTableNew(0, IDKeyInt);
 
             IsSaved = true;
             btnReplyAndClose.Enabled = false;
@@ -1026,8 +1021,7 @@ namespace FenroTra
 
                         if (RecipientsAdded == true)
                         {
-                            string tr = meRecipients.Text.Trim();
-                            string[] strList = tr.Split(';');
+                            string[] strList = meRecipients.Text.Trim().Split(';');
                             int TotPrincipals = strList.Length - 1;
                             string RecName = "";
 
@@ -1036,7 +1030,7 @@ namespace FenroTra
                                 if (RecipientsAdded == true)
                                 {
 
-                                    RecName = strList[i].ToString().Trim();
+                                    RecName = strList[i].Trim();
 
                                     if (OriginalList.Split(';').Select(n => n.Trim()).Contains(RecName))
                                     {
@@ -1062,20 +1056,20 @@ namespace FenroTra
                                         }
                                         else
                                         {
-                                            TasksDL.InsertToDoTableRec(lblSenderName.Text.Trim().ToUpper(), leTask.Text, RecName, meOwnerNotes.Text, txtType.Text, txtNumbr.Text, txtName.Text, txtSubject.Text, meRecipients.Text, 1, 0, Convert.ToInt32(IsGroup), leGroup.Text, 0, 0, Convert.ToInt32(LinkIDKey), Convert.ToInt32(chkResponseReq.Checked));
-                                            TasksDL.UpdateToDoTableRecipients(meRecipients.Text, Convert.ToInt32(LinkIDKey));
+                                            TasksDL.InsertToDoTableRec(lblSenderName.Text.Trim().ToUpper(), leTask.Text, RecName, meOwnerNotes.Text, txtType.Text, txtNumbr.Text, txtName.Text, txtSubject.Text, meRecipients.Text, 1, 0, Convert.ToInt32(IsGroup), leGroup.Text, 0, 0, LinkIDKey, Convert.ToInt32(chkResponseReq.Checked));
+                                            TasksDL.UpdateToDoTableRecipients(meRecipients.Text, LinkIDKey);
 
                                             string OwnerNotes = meOwnerNotes.Text;
                                             // Each added recipient is logged in the owner notes
                                             // with a timestamp, and the log is copied to the
                                             // thread's notes row.
-                                            string TheEmail = "Recipient Added: " + RecName;
-                                            TheEmail = System.DateTime.Now.ToString() + ": " + ThisUser.ToUpper() + " : " + TheEmail;
-                                            TheEmail = OwnerNotes + "\r\n" + TheEmail;
+                                            string RecipientAddedNotes = "Recipient Added: " + RecName;
+                                            RecipientAddedNotes = System.DateTime.Now.ToString() + ": " + ThisUser.ToUpper() + " : " + RecipientAddedNotes;
+                                            RecipientAddedNotes = OwnerNotes + "\r\n" + RecipientAddedNotes;
 
-                                            meOwnerNotes.Text = TheEmail;
+                                            meOwnerNotes.Text = RecipientAddedNotes;
 
-                                            TasksDL.UpdateToDoNotesNotes(TheEmail, Convert.ToInt32(txtLinkIDKey.Text));
+                                            TasksDL.UpdateToDoNotesNotes(RecipientAddedNotes, Convert.ToInt32(txtLinkIDKey.Text));
 
                                         }
 
@@ -1113,9 +1107,9 @@ namespace FenroTra
 
                 //Removing sender and ToDoNote from NEW list.
                 IDKEY = Convert.ToInt32(txtIDKey.Text);
-                TasksDL.UpdateToDoTableNew(0, Convert.ToInt32(IDKEY));
+                TasksDL.UpdateToDoTableNew(0, IDKEY);
                 LinkIDKey = Convert.ToInt32(txtLinkIDKey.Text);
-                TasksDL.UpdateToDoTableNew(0, Convert.ToInt32(LinkIDKey));
+                TasksDL.UpdateToDoTableNew(0, LinkIDKey);
 
 
 
