@@ -59,8 +59,8 @@ namespace FenroTra
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-            DialogResult result2 = XtraMessageBox.Show("Are you sure you want to close FenroTra?", "Close", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (result2 == DialogResult.Yes)
+            DialogResult result = XtraMessageBox.Show("Are you sure you want to close FenroTra?", "Close", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            if (result == DialogResult.Yes)
             {
                 Dispose();
                 Close();
@@ -191,25 +191,25 @@ namespace FenroTra
 
             // The transaction panel is hidden for a new task. Its type, number and customer or
             // supplier come from the calling document.
-            pnlTransaction.Visible = TType == clsTasks.TaskTransactionType.New ? false : true;
+            pnlTransaction.Visible = TType != clsTasks.TaskTransactionType.New;
 
             txtCompleteDate.ReadOnly = true;
 
-            rGroupRecOrGroup.Visible = Task.Closed == true ? false : true;
+            rGroupRecOrGroup.Visible = !Task.Closed;
 
             btnSendSMS.Visible = false;
             btnSendMail.Visible = false;
             btnCompleteTask.Visible = false;
-            btnSave.Visible = TType == clsTasks.TaskTransactionType.New ? true : false;
+            btnSave.Visible = TType == clsTasks.TaskTransactionType.New;
             btnPrintTask.Visible = false;
             btnCloseTask.Visible = false;
 
-            meOwnerNotes.ReadOnly = TType == clsTasks.TaskTransactionType.New ? false : true;
+            meOwnerNotes.ReadOnly = TType != clsTasks.TaskTransactionType.New;
 
             picAddNoteEdit.Visible = true;
-            picCompleted.Visible = Task.CompleteFlag == true ? true : false;
+            picCompleted.Visible = Task.CompleteFlag;
             picCreateNew.Visible = false;
-            picNew.Visible = TType == clsTasks.TaskTransactionType.New ? true : false;
+            picNew.Visible = TType == clsTasks.TaskTransactionType.New;
             picOpen.Visible = false;
             picOpenComms.Visible = false;
             picCompletedTask.Visible = true;
@@ -267,10 +267,10 @@ namespace FenroTra
                 {
                     OriginalList = meRecipients.Text;
                     OriginalListCreated = true;
-                };
+                }
                 meRecipients.Text += AdditionalRecipient + ";";
                 RecipientsAdded = true;
-            };
+            }
         }
         private void leRecipient_Closed(object sender, DevExpress.XtraEditors.Controls.ClosedEventArgs e)
         {
@@ -292,7 +292,7 @@ namespace FenroTra
             UserGroupList = TasksDL.GetUsersInGroup(GroupName);
             foreach (TasksDL.UsersInGroupList UserName in UserGroupList)
             {
-                GroupUserName = UserName.UserNames.ToString().Trim();
+                GroupUserName = UserName.UserNames.Trim();
                 // Task.Group is set inside the loop, so a group with no members leaves it
                 // unchanged.
                 Task.Group = GroupName;
@@ -303,8 +303,8 @@ namespace FenroTra
                 {
                     Task.Recipients = Task.Recipients + GroupUserName.ToUpper() + ";";
                     meRecipients.Text = Task.Recipients;
-                };
-            };
+                }
+            }
 
             RecipientsAdded = true;
         }
